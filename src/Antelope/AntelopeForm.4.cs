@@ -1,0 +1,535 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using Antelope.Properties;
+using AntelopeCore;
+using ComponentFactory.Krypton.Toolkit;
+using VXNFramework.Animation;
+using VXNFramework.Async;
+using VXNFramework.Threads;
+
+namespace Antelope
+{
+	public partial class AntelopeForm : KryptonForm
+	{
+		private sealed partial class CellStyleContext
+		{
+			internal sealed class RowCellStyler
+			{
+				public CellStyleContext Scope;
+
+				public DataGridViewRow Row;
+
+				public void ApplyPendingStyle()
+				{
+					this.Row.Cells[this.Scope.oj.rowIndex].Value = Message.MessageText08();
+					this.Row.Cells[this.Scope.oj.rowIndex].Style = this.Scope.oj.defaultCellStyle;
+				}
+
+				public void ApplyDoneStyle()
+				{
+					this.Row.Cells[this.Scope.oj.rowIndex].Value = Message.MessageText09();
+					this.Row.Cells[this.Scope.oj.rowIndex].Style = this.Scope.oj.defaultCellStyle;
+				}
+			}
+		}
+
+		private sealed class TotalsCalculator
+		{
+			public long TotalAmount;
+
+			public long PaidAmount;
+
+			public AntelopeForm Form;
+
+			/// <summary>
+			/// The totals are added onto the current field values, so each run needs a fresh
+			/// instance with both at zero.
+			/// </summary>
+			public void CalculateTotals()
+			{
+				PieResultUpdater result = new PieResultUpdater();
+				result.Owner = this;
+				foreach (DataGridViewRow row in ((DataGridView)this.Form.dataGrid).Rows)
+				{
+					object value = row.Cells[this.Form.gridColumnGap].Value;
+					DBNull dBNull = value as DBNull;
+					// Rows whose compressed-size cell still holds DBNull are left out of both
+					// totals, so rows not yet processed do not count.
+					if (dBNull == null)
+					{
+						// Both cells must hold boxed longs here; any other type throws on the
+						// cast. The Write* methods below store longs for this reason.
+						this.TotalAmount += (long)row.Cells[this.Form.borderWidth].Value;
+						this.PaidAmount += (long)value;
+					}
+				}
+				// With nothing counted, the ratio above would be NaN, so the pie fades out and
+				// resets instead.
+				if (this.TotalAmount == 0)
+				{
+					this.Form.pieGraph.Fadeout(ConstantProvider.si(23), new Action(this.ResetPieGraph));
+					return;
+				}
+				result.Balance = this.TotalAmount - this.PaidAmount;
+				// Balance is a double, so this is floating-point division, not integer division.
+				// Ratio is taken before Balance is rescaled below, so it always uses the unscaled
+				// difference. Example: Total 1000 and Paid 750 give Balance 250 and 0.25 times
+				// vz(0).
+				result.Ratio = result.Balance / this.TotalAmount * ConstantProvider.vz(0);
+				result.Label = Message.MessageText12();
+				// Balance is divided by vz(4) once above vz(2), or twice above vz(3), and the
+				// label gets the matching prefix. Ratio stays as computed above.
+				if (result.Balance > ConstantProvider.vz(2) && result.Balance <= ConstantProvider.vz(3))
+				{
+					result.Balance = result.Balance / ConstantProvider.vz(4);
+					result.Label = ResourceLoader.GetCachedValue(25939) + result.Label;
+				}
+				else if (result.Balance > ConstantProvider.vz(3))
+				{
+					result.Balance = result.Balance / ConstantProvider.vz(4) / ConstantProvider.vz(4);
+					result.Label = ResourceLoader.GetCachedValue(25949) + result.Label;
+				}
+				this.Form.pieGraph.Fadeout(ConstantProvider.si(23), new Action(result.AnimateFinalPie));
+			}
+
+			/// <summary>
+			/// Fills the pie to its full value in red and clears the status when there is nothing
+			/// to total.
+			/// </summary>
+			private void ResetPieGraph()
+			{
+				this.Form.pieGraph.Maximum = ConstantProvider.si(36);
+				this.Form.pieGraph.PieForeColor = Color.Red;
+				this.Form.pieGraph.AlertColor = Color.Red;
+				this.Form.pieGraph.AnimatePie(ConstantProvider.si(36), null);
+				this.Form.ShowStatus("");
+				this.Form.ShowError(Message.MessageText04());
+			}
+
+			internal sealed class PieResultUpdater
+			{
+				public TotalsCalculator Owner;
+
+				public double Balance;
+
+				public double Ratio;
+
+				public string Label;
+
+				public void AnimateFinalPie()
+				{
+					this.Owner.Form.pieGraph.Maximum = (int)this.Owner.TotalAmount;
+					this.Owner.Form.pieGraph.PieForeColor = this.Owner.Form.highlightColor;
+					this.Owner.Form.pieGraph.AlertColor = this.Owner.Form.highlightColor;
+					this.Owner.Form.pieGraph.AnimatePie((int)this.Owner.PaidAmount, null);
+					VXNAsync.Invoker((Control)this.Owner.Form, new Action(this.ShowSummary));
+				}
+
+				public void ShowSummary()
+				{
+					AntelopeForm antelopeForm = this.Owner.Form;
+					// Balance has already been scaled, and Label carries the matching prefix.
+					string[] obj = new string[5]
+					{
+						this.Owner.Form.errorText,
+						ResourceLoader.GetCachedValue(25951),
+						this.Balance.ToString(ResourceLoader.GetCachedValue(25945)),
+						ResourceLoader.GetCachedValue(25951),
+						this.Label
+					};
+					antelopeForm.ShowStatus(string.Concat(obj));
+					this.Owner.Form.ShowError(this.Owner.Form.subtitleText + ResourceLoader.GetCachedValue(25951) + this.Ratio.ToString(ResourceLoader.GetCachedValue(25930)) + ResourceLoader.GetCachedValue(31567));
+				}
+			}
+		}
+
+		private sealed class ProcessedRowUpdater
+		{
+			public int FirstVisibleIndex;
+
+			public AntelopeForm Form;
+
+			public VXNParallelProcessor<ConversionRequest>.ProcessEventArg Item;
+
+			public void ApplyProcessedStyle()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.Item.item.Size].Value = Message.MessageText24();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.Item.item.Size].Style = this.Form.headerCellStyle;
+				// Restores the scroll position captured earlier. Zero or negative leaves the grid
+				// where it is.
+				if (this.FirstVisibleIndex > 0)
+				{
+					((DataGridView)this.Form.dataGrid).FirstDisplayedScrollingRowIndex = this.FirstVisibleIndex;
+				}
+			}
+		}
+
+		private sealed class ProgressContext
+		{
+			public int RowIndex;
+
+			public AntelopeForm Form;
+
+			public void WriteOkCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText18();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+			}
+
+			public void WriteErrorCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText21();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+
+			public void WriteCombinedTotalA()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
+			}
+
+			public void WriteCombinedTotalB()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
+			}
+
+			public void WriteTotal()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19();
+			}
+
+			public void WriteWarningCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+		}
+
+		private sealed class OptimizationState
+		{
+			public ProgressContext Owner;
+
+			public long BaseAmount;
+
+			public long TotalAmount;
+
+			/// <summary>
+			/// This must use the same columns that CalculateTotals reads: borderWidth for the
+			/// original size, gridColumnGap for the compressed size, sidebarWidth for the
+			/// difference.
+			/// </summary>
+			public void WriteAmounts()
+			{
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.borderWidth, this.Owner.RowIndex].Value = this.TotalAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.gridColumnGap, this.Owner.RowIndex].Value = this.BaseAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.sidebarWidth, this.Owner.RowIndex].Value = this.TotalAmount - this.BaseAmount;
+			}
+		}
+
+		private sealed class JpegJob
+		{
+			public int RowIndex;
+
+			public AntelopeForm Form;
+
+			public void WriteOkCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText18();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+			}
+
+			public void WriteErrorCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText21();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+
+			public void WriteCombinedTotalA()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
+			}
+
+			public void WriteCombinedTotalB()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
+			}
+
+			public void WriteTotal()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19();
+			}
+
+			public void WriteSkippedCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText16();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+			}
+
+			public void WriteWarningCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+
+			public void WriteDuplicateWarningCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+		}
+
+		private sealed class JpegState
+		{
+			public JpegJob Owner;
+
+			public long LowAmount;
+
+			public long HighAmount;
+
+			/// <summary>
+			/// A HighAmount of zero gives float Infinity or NaN rather than an exception. Example:
+			/// Low 600 and High 1000 give a ratio of 0.6 before vy(0) and vy(1) are applied.
+			/// </summary>
+			public void WritePercentCell()
+			{
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.rowIndex, this.Owner.RowIndex].Value = ((ConstantProvider.vy(0) - (float)this.LowAmount / (float)this.HighAmount) * ConstantProvider.vy(1)).ToString(ResourceLoader.GetCachedValue(31524)) + ResourceLoader.GetCachedValue(31535);
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.rowIndex, this.Owner.RowIndex].Style = this.Owner.Form.selectedCellStyle;
+			}
+
+			/// <summary>
+			/// The column layout is the same as in OptimizationState.WriteAmounts; the totals rely
+			/// on it.
+			/// </summary>
+			public void WriteAmountRange()
+			{
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.borderWidth, this.Owner.RowIndex].Value = this.HighAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.gridColumnGap, this.Owner.RowIndex].Value = this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.sidebarWidth, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+			}
+		}
+
+		private sealed class GifJob
+		{
+			public int RowIndex;
+
+			public AntelopeForm Form;
+
+			public void WriteOkCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText18();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+			}
+
+			public void WriteErrorCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText21();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+
+			public void WriteTotal()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19();
+			}
+
+			public void WriteWarningCell()
+			{
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+			}
+		}
+
+		private sealed class GifState
+		{
+			public GifJob Owner;
+
+			public long LowAmount;
+
+			public long HighAmount;
+
+			/// <summary>
+			/// The column layout is the same as in OptimizationState.WriteAmounts; the totals rely
+			/// on it.
+			/// </summary>
+			public void WriteRangeCells()
+			{
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.borderWidth, this.Owner.RowIndex].Value = this.HighAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.gridColumnGap, this.Owner.RowIndex].Value = this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.sidebarWidth, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+			}
+		}
+
+		private sealed class HeaderTextSetter
+		{
+			public AntelopeForm Form;
+
+			public string Text;
+
+			public void ApplyHeaderText()
+			{
+				this.Form.statusCountLabel.Text = this.Text;
+			}
+		}
+
+		private sealed class ErrorContext
+		{
+			public AntelopeForm Form;
+
+			public string Text;
+
+			public void ApplyTitleText()
+			{
+				((Control)this.Form.countLabel).Text = this.Text;
+			}
+		}
+
+		private sealed class RowLoader
+		{
+			internal sealed class GridPopulator
+			{
+				public RowLoader Form;
+
+				public List<object[]> Rows;
+
+				/// <summary>
+				/// Layout is suspended so the bulk add does not relayout the grid once per row.
+				/// Rows are then sorted ascending on the progressBarPadding column.
+				/// </summary>
+				public void PopulateAndSortGrid()
+				{
+					((Control)this.Form.Form.dataGrid).SuspendLayout();
+					foreach (object[] current in this.Rows)
+					{
+						// Each array must follow itemsTable's column order.
+						this.Form.Form.itemsTable.Rows.Add(current);
+					}
+					((DataGridView)this.Form.Form.dataGrid).Sort(((DataGridView)this.Form.Form.dataGrid).Columns[this.Form.Form.progressBarPadding], ListSortDirection.Ascending);
+					((Control)this.Form.Form.dataGrid).ResumeLayout();
+					// The buttons are enabled only when rows exist. Otherwise the chart panel is
+					// shown with the empty-list text.
+					if (((DataGridView)this.Form.Form.dataGrid).Rows.Count > 0)
+					{
+						this.Form.Form.refreshButton.EnabledButton = true;
+						this.Form.Form.clearButton.EnabledButton = true;
+						this.Form.Form.ShowError(string.Concat(((DataGridView)this.Form.Form.dataGrid).RowCount, ResourceLoader.GetCachedValue(25951), Message.MessageText14()));
+					}
+					else
+					{
+						((Control)this.Form.Form.chartPanel).Visible = true;
+						this.Form.Form.ShowError(this.Form.Form.emptyListText);
+					}
+					this.Form.Form.pieGraph.LoadingAnimationAbort();
+				}
+			}
+
+			public AntelopeForm Form;
+
+			public string[] Rows;
+
+			/// <summary>
+			/// The loading animation is started before any path is read. PopulateAndSortGrid stops
+			/// it in both of its branches.
+			/// </summary>
+			public void LoadRows()
+			{
+				GridPopulator populator = new GridPopulator();
+				populator.Form = this;
+				VXNAsync.Invoker((Control)this.Form, new Action(this.RefreshGridState));
+				populator.Rows = new List<object[]>();
+				string[] paths = this.Rows;
+				for (int i = 0; i < paths.Length; i++)
+				{
+					// lw appends to the shared list through ref. The grid itself is only touched
+					// later, in one invoked call.
+					this.Form.lw(paths[i], ref populator.Rows);
+				}
+				VXNAsync.Invoker((Control)this.Form, new Action(populator.PopulateAndSortGrid));
+			}
+
+			private void RefreshGridState()
+			{
+				this.Form.ShowError(this.Form.statusText);
+				this.Form.pieGraph.LoadingAnimationStart();
+				this.Form.pieGraph.AlertColor = this.Form.accentColor;
+				this.Form.pieGraph.PieForeColor = this.Form.accentColor;
+			}
+		}
+
+		private sealed class FormControls
+		{
+			public AntelopeForm Form;
+
+			public Action OnComplete;
+		}
+
+		private sealed class EasingAnimationRunner
+		{
+			internal sealed class PanelLocationMover
+			{
+				public EasingAnimationRunner Owner;
+
+				public FormControls Holder;
+
+				public int Offset;
+
+				public void MovePanel()
+				{
+					((Control)this.Holder.Form.previewPanel).Location = new Point(-this.Offset, 0);
+				}
+			}
+
+			public FormControls Callbacks;
+
+			public int Target;
+
+			/// <summary>
+			/// Slides previewPanel left by the eased offset and then hides it.
+			/// </summary>
+			public void RunEasingAnimation()
+			{
+				PanelLocationMover mover = new PanelLocationMover();
+				mover.Owner = this;
+				mover.Holder = this.Callbacks;
+				mover.Offset = 0;
+				Action move = null;
+				// The loop ends only when the easing step reaches Target. A Target of zero or less
+				// goes straight to hiding the panel.
+				while (mover.Offset < this.Target)
+				{
+					if (move == null)
+					{
+						// One delegate is reused for every step; it reads the current Offset when
+						// it runs.
+						move = new Action(mover.MovePanel);
+					}
+					VXNAsync.Invoker((Control)this.Callbacks.Form, move);
+					// Each step sleeps the calling thread, so running this on the UI thread would
+					// block it for the whole slide.
+					Thread.Sleep(1);
+					mover.Offset = VXNEasingController.EasingOutController(mover.Offset, this.Target, 4);
+				}
+				VXNAsync.Invoker((Control)this.Callbacks.Form, new Action(this.ShowPanel));
+				// OnComplete runs on the calling thread after the hide has been handed to
+				// VXNAsync.Invoker.
+				if (this.Callbacks.OnComplete != null)
+				{
+					this.Callbacks.OnComplete();
+				}
+			}
+
+			private void ShowPanel()
+			{
+				((Control)this.Callbacks.Form.previewPanel).Visible = false;
+			}
+		}
+
+		private sealed partial class AnimationRequest
+		{
+			public FormControls Callbacks;
+
+			public int StartX;
+		}
+	}
+}
