@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using AntelopeCore;
+using Microsoft.WindowsAPICodePack.Taskbar;
+using VXNFramework.Threads;
 using VXNFramework.Async;
 using VXNFramework.Config;
 using VXNFramework.Graphic;
@@ -9,6 +14,7 @@ using VXNFramework.Utilities;
 
 using ComponentFactory.Krypton.Toolkit;
 using Antelope.Properties;
+using Message = Antelope.Properties.Message;
 
 namespace Antelope {
     /// <summary>
@@ -299,6 +305,168 @@ namespace Antelope {
 
             // Rows are loaded asynchronously, so this method returns before the grid is filled.
             VXNAsync.AsyncExecuter(new Action(loader.LoadRows));
+        }
+
+        /// <summary>
+        /// Adds one row for a PNG, JPEG or GIF file (by extension, case ignored); a folder adds the
+        /// images directly inside it, any other path adds nothing. Each row follows itemsTable's
+        /// column order, the sizes of the result staying empty until the file is optimized.
+        /// </summary>
+        private void lw(string path, ref List<object[]> rows) {
+            if (Directory.Exists(path)) {
+                foreach (var file in Directory.GetFiles(path)) {
+                    lw(file, ref rows);
+                }
+                return;
+            }
+            var type = Path.GetExtension(path).TrimStart('.').ToUpperInvariant();
+            if (File.Exists(path) == false || (type != "PNG" && type != "JPG" && type != "JPEG" && type != "GIF")) {
+                return;
+            }
+            var row = new object[itemsTable.Columns.Count];
+            row[reserveMargin] = true;
+            row[thumbnailColumnIndex] = placeholderImage;
+            row[progressBarPadding] = Path.GetFileName(path);
+            row[columnMargin] = path;
+            row[sidebarWidth] = DBNull.Value;
+            row[gridColumnGap] = DBNull.Value;
+            row[borderWidth] = new FileInfo(path).Length;
+            row[rowIndex] = "";
+            row[labelPadding] = type;
+            rows.Add(row);
+        }
+
+        #endregion
+
+        #region 最適化
+
+        private int processedCount;
+        private int requestCount;
+        private int firstVisibleRowIndex;
+
+        /// <summary>
+        /// Runs once the settings menu has slid away after an optimize press.
+        /// </summary>
+        private void OnMenuHidden() {
+            StartProcessing();
+        }
+
+        /// <summary>
+        /// Takes the options from the settings and queues every checked row on the parallel
+        /// processor; the optimize button shows its second image, so that a second press cancels.
+        /// </summary>
+        private void StartProcessing() {
+            cancelRequested = false;
+            var config = Config.Instance;
+            isBusy = config.RemoveExif;
+            isDirty = config.RemoveColorProfile;
+            isThumbnailMode = config.RemoveColorProfileForPNG;
+            isTaskProgressActive = config.AutoProgressive;
+            isSortedAscending = config.EnableLossyModeForJPEG;
+            isRefreshing = config.EnableLossyModeForPNG;
+            isSearchActive = config.EnableLossyModeForGIF;
+            isClosing = config.InterlacedForGif;
+            aggressiveOptimization = config.Interlaced;
+            imageOptions = ParameterFactory.CreateParameters(config.OptimizationFactor);
+
+            var context = new CellStyleContext();
+            context.oj = this;
+            var requests = new List<ConversionRequest>();
+            foreach (DataGridViewRow row in dataGrid.Rows) {
+                var styler = new CellStyleContext.RowCellStyler();
+                styler.Scope = context;
+                styler.Row = row;
+                // Checked rows wait in the queue; the others are left out of this run.
+                if (true.Equals(row.Cells[reserveMargin].Value)) {
+                    styler.ApplyPendingStyle();
+                    var request = new ConversionRequest();
+                    request.Name = (string)row.Cells[columnMargin].Value;
+                    request.Size = row.Index;
+                    request.Label = DestinationOf(request.Name);
+                    requests.Add(request);
+                } else {
+                    styler.ApplyDoneStyle();
+                }
+            }
+
+            refreshButton.ToggleSecondaryImage = true;
+            clearButton.EnabledButton = false;
+            processedCount = 0;
+            requestCount = requests.Count;
+            firstVisibleRowIndex = dataGrid.FirstDisplayedScrollingRowIndex;
+            SetTaskProgressState(TaskbarProgressBarState.Normal);
+            SetTaskProgressValue(0, requestCount);
+            thumbnailProcessor = new VXNParallelProcessor<ConversionRequest>(requests, Environment.ProcessorCount);
+            thumbnailProcessor.Processing += OnRequestProcessing;
+            thumbnailProcessor.Completed += OnProcessingCompleted;
+            thumbnailProcessor.Start();
+        }
+
+        /// <summary>
+        /// The original is replaced only when overwriting is on and either the Antelope folder is
+        /// off or overwriting in the same folder is on; otherwise the result goes into a folder
+        /// named Antelope beside the original.
+        /// </summary>
+        private static string DestinationOf(string path) {
+            var config = Config.Instance;
+            if (config.OverwriteFiles && (config.SaveAsAntelopeFolder == false || config.OverwriteInSameDir)) {
+                return path;
+            }
+            var folder = Path.Combine(Path.GetDirectoryName(path), "Antelope");
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, Path.GetFileName(path));
+        }
+
+        /// <summary>
+        /// Runs on a worker thread as each request starts: marks its row and passes it to the
+        /// Process method of its type.
+        /// </summary>
+        private void OnRequestProcessing(object sender, VXNParallelProcessor<ConversionRequest>.ProcessEventArg e) {
+            var updater = new ProcessedRowUpdater();
+            updater.Form = this;
+            updater.Item = e;
+            updater.FirstVisibleIndex = firstVisibleRowIndex;
+            VXNAsync.Invoker(this, updater.ApplyProcessedStyle);
+            switch (Path.GetExtension(e.item.Name).ToUpperInvariant()) {
+                case ".PNG":
+                    ProcessPng(e.item);
+                    break;
+                case ".GIF":
+                    ProcessGif(e.item);
+                    break;
+                default:
+                    ProcessJpeg(e.item);
+                    break;
+            }
+            SetTaskProgressValue(Interlocked.Increment(ref processedCount), requestCount);
+        }
+
+        private void OnProcessingCompleted(object sender, EventArgs e) {
+            VXNAsync.Invoker(this, FinishProcessing);
+        }
+
+        /// <summary>
+        /// After the run: rows a cancel left waiting are marked as cancelled, the totals go to the
+        /// pie graph and the summary, the taskbar is cleared and the buttons come back.
+        /// </summary>
+        private void FinishProcessing() {
+            if (cancelRequested) {
+                foreach (DataGridViewRow row in dataGrid.Rows) {
+                    if (Message.MessageText08().Equals(row.Cells[rowIndex].Value)) {
+                        var context = new ProgressContext();
+                        context.Form = this;
+                        context.RowIndex = row.Index;
+                        context.WriteOkCell();
+                    }
+                }
+            }
+            var totals = new TotalsCalculator();
+            totals.Form = this;
+            totals.CalculateTotals();
+            SetTaskProgressState(TaskbarProgressBarState.NoProgress);
+            refreshButton.ToggleSecondaryImage = false;
+            clearButton.EnabledButton = true;
+            thumbnailProcessor = null;
         }
 
         #endregion

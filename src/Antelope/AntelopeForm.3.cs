@@ -394,7 +394,7 @@ namespace Antelope
 			this.footerPanel.StateCommon.Color1 = System.Drawing.Color.FromArgb(ConstantProvider.si(64), ConstantProvider.si(64), ConstantProvider.si(65));
 			this.footerPanel.StateCommon.Color2 = System.Drawing.Color.FromArgb(ConstantProvider.si(64), ConstantProvider.si(64), ConstantProvider.si(65));
 			this.footerPanel.Click += new System.EventHandler(this.OnFooterPanelClick);
-			this.footerPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFooterPanelMouseMove);
+			this.footerPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFormMouseDown);
 
 			this.sortButton.BackColor = System.Drawing.Color.Transparent;
 			this.sortButton.EnableAutoGrayScale = false;
@@ -487,8 +487,8 @@ namespace Antelope
 			resources.ApplyResources(this.chartPanel, ResourceLoader.GetCachedValue(30900));
 			this.chartPanel.Name = ResourceLoader.GetCachedValue(30900);
 			this.chartPanel.StateCommon.Color1 = System.Drawing.Color.FromArgb(ConstantProvider.si(59), ConstantProvider.si(59), ConstantProvider.si(74));
-			this.chartPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnChartPanelDragDrop);
-			this.chartPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnChartPanelDragEnter);
+			this.chartPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnViewFileDropped);
+			this.chartPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnViewDragEnter);
 
 			this.titleLabel.AllowDrop = true;
 			resources.ApplyResources(this.titleLabel, ResourceLoader.GetCachedValue(30905));
@@ -697,7 +697,7 @@ namespace Antelope
 			this.countLabel.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(ConstantProvider.si(21), ConstantProvider.si(21), ConstantProvider.si(22));
 			this.countLabel.StateCommon.ShortText.Font = new System.Drawing.Font(ResourceLoader.GetCachedValue(30096), ConstantProvider.vy(7), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.countLabel.Values.Text = resources.GetString(ResourceLoader.GetCachedValue(31167));
-			this.countLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnCountLabelMouseMove);
+			this.countLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFormMouseDown);
 
 			this.clearButton.BackColor = System.Drawing.Color.Transparent;
 			this.clearButton.EnableAutoGrayScale = false;

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Antelope.Properties;
+using Message = Antelope.Properties.Message;
 using AntelopeCore;
 using ComponentFactory.Krypton.Toolkit;
+using Microsoft.WindowsAPICodePack.Taskbar;
 using VXNFramework.Animation;
 using VXNFramework.Async;
 using VXNFramework.Threads;
@@ -530,6 +534,74 @@ namespace Antelope
 			public FormControls Callbacks;
 
 			public int StartX;
+		}
+
+		private sealed partial class CellStyleContext
+		{
+			public AntelopeForm oj;
+		}
+
+		private sealed class RowChangeHandler
+		{
+			public DataRowChangeEventArgs Args;
+
+			public AntelopeForm Form;
+
+			public Image Thumbnail;
+
+			/// <summary>
+			/// Runs off the UI thread: makes a thumbnail of the added row's image, fitting the row
+			/// height, and hands it to the form's thread. A file that can't be read keeps the
+			/// placeholder.
+			/// </summary>
+			public void Run()
+			{
+				try
+				{
+					using (MemoryStream stream = new MemoryStream(File.ReadAllBytes((string)this.Args.Row[this.Form.columnMargin])))
+					using (Image image = Image.FromStream(stream))
+					{
+						float scale = Math.Min((float)this.Form.dataGrid.RowTemplate.Height / image.Width, (float)this.Form.dataGrid.RowTemplate.Height / image.Height);
+						this.Thumbnail = new Bitmap(image, Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale)));
+					}
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				VXNAsync.Invoker(this.Form, new Action(this.ApplyThumbnail));
+			}
+
+			private void ApplyThumbnail()
+			{
+				this.Args.Row[this.Form.thumbnailColumnIndex] = this.Thumbnail;
+			}
+		}
+
+		private sealed class TaskbarStateUpdate
+		{
+			public TaskbarProgressBarState Style;
+
+			public AntelopeForm Form;
+
+			public void Apply()
+			{
+				this.Form.taskbarManager.SetProgressState(this.Style);
+			}
+		}
+
+		private sealed class ProgressUpdate
+		{
+			public int Current;
+
+			public int Maximum;
+
+			public AntelopeForm Form;
+
+			public void Apply()
+			{
+				this.Form.taskbarManager.SetProgressValue(this.Current, this.Maximum);
+			}
 		}
 	}
 }

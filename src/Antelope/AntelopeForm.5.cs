@@ -101,6 +101,7 @@ namespace Antelope
             internal void LoadPreview()
             {
                 this.Owner.imageViewer.Image = null;
+                this.Owner.imageViewer.ImageLocation = this.FilePath;
                 Size imageSizeReadFromFile = VXNFramework.Graphic.VXNImageLoader.GetImageSizeReadFromFile(this.FilePath);
                 // Width fills the first format slot and height the second.
                 this.Owner.statusCountLabel.Text = string.Format(ResourceLoader.GetCachedValue(25956), imageSizeReadFromFile.Width, imageSizeReadFromFile.Height);

@@ -652,7 +652,152 @@ namespace Antelope
                 slideMenu.HideMenu2();
                 return;
             }
+            menuPanel.PanelShown();
             slideMenu.ShowMenu2();
+        }
+        #endregion
+
+        #region Form shown
+        /// <summary>
+        /// Shows the header controls that the constructor hid and hands the settings panel to the
+        /// slide menu, subscribing to its events.
+        /// </summary>
+        private void OnMainFormShown(object sender, EventArgs e)
+        {
+            refreshButton.Visible = true;
+            clearButton.Visible = true;
+            toolbarPanel.Visible = true;
+            countLabel.Visible = true;
+            closeButton.Visible = true;
+            menuPanel.CloseMenu += new EventHandler(OnMenuPanelCloseMenu);
+            menuPanel.TrasparentEffect += new EventHandler(OnMenuPanelTransparentEffect);
+            menuPanel.THumbnailChecked += new EventHandler(OnMenuPanelThumbnailChecked);
+            slideMenu.Controls.Add(menuPanel);
+        }
+
+        private void OnMenuPanelCloseMenu(object sender, EventArgs e)
+        {
+            slideMenu.HideMenu2();
+        }
+
+        private void OnMenuPanelTransparentEffect(object sender, EventArgs e)
+        {
+            Opacity = Config.Instance.TransparencyEffect ? ConstantProvider.GetDouble(6) : ConstantProvider.GetDouble(1);
+        }
+
+        private void OnMenuPanelThumbnailChecked(object sender, EventArgs e)
+        {
+            dataGrid.Columns[thumbnailColumnIndex].Visible = Config.Instance.ShowThumbNail;
+        }
+        #endregion
+
+        #region Form closed
+        /// <summary>
+        /// Keeps the window's place and size with the settings, which are saved for the next
+        /// start.
+        /// </summary>
+        private void OnMainFormClosed(object sender, FormClosedEventArgs e)
+        {
+            Config.Instance.WindowsPositionX = Location.X;
+            Config.Instance.WindowsPositionY = Location.Y;
+            Config.Instance.WindowsSizeWidth = Size.Width;
+            Config.Instance.WindowsSizeHeight = Size.Height;
+            VXNConfigManagerLegacy.SaveBIN(Config.Instance);
+        }
+
+        private void OnCloseButtonClick(object sender, EventArgs e)
+        {
+            Close();
+        }
+        #endregion
+
+        #region Wired handlers with nothing to do
+        private void OnHeaderPanelClick(object sender, EventArgs e)
+        {
+        }
+
+        private void OnHeaderPanelMouseHover(object sender, EventArgs e)
+        {
+        }
+
+        private void OnFooterPanelClick(object sender, EventArgs e)
+        {
+        }
+
+        private void OnFilterButtonClick(object sender, EventArgs e)
+        {
+        }
+
+        private void OnMainFormResize(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Open files
+        /// <summary>
+        /// A click on the empty list opens the file dialog; the chosen files are added as dropped
+        /// files are.
+        /// </summary>
+        private void OnGridClick(object sender, EventArgs e)
+        {
+            if (dataGrid.Rows.Count == 0 && openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                LoadThumbnails(openFileDialog.FileNames);
+            }
+        }
+        #endregion
+
+        #region Preview
+        /// <summary>
+        /// Slides the preview panel in over the list on a worker thread; once it is in, the row's
+        /// image, its size and its name are shown.
+        /// </summary>
+        private void OnGridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // The header row has the index -1.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            ImagePreview preview = new ImagePreview();
+            preview.Owner = this;
+            preview.FilePath = (string)dataGrid[columnMargin, e.RowIndex].Value;
+            FormControls controls = new FormControls();
+            controls.Form = this;
+            controls.OnComplete = new Action(preview.LoadPreviewOnUi);
+            AnimationRequest request = new AnimationRequest();
+            request.Callbacks = controls;
+            request.StartX = gridPanel.ClientSize.Width;
+            // Anchored to the top left while it slides; the animation anchors it on all sides.
+            previewPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            previewPanel.Bounds = new Rectangle(-request.StartX, 0, gridPanel.ClientSize.Width, gridPanel.ClientSize.Height);
+            previewPanel.Visible = true;
+            previewPanel.BringToFront();
+            VXNAsync.AsyncExecuter(new Action(request.Animate));
+        }
+
+        /// <summary>
+        /// Closes the preview: it slides out to the left on a worker thread and is hidden.
+        /// </summary>
+        private void OnSortButtonClick(object sender, EventArgs e)
+        {
+            FormControls controls = new FormControls();
+            controls.Form = this;
+            EasingAnimationRunner runner = new EasingAnimationRunner();
+            runner.Callbacks = controls;
+            runner.Target = previewPanel.Width;
+            previewPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            VXNAsync.AsyncExecuter(new Action(runner.RunEasingAnimation));
+        }
+
+        private void OnZoomInButtonClick(object sender, EventArgs e)
+        {
+            imageViewer.ZoomIn();
+        }
+
+        private void OnZoomOutButtonClick(object sender, EventArgs e)
+        {
+            imageViewer.ZoomOut();
         }
         #endregion
     }

@@ -156,5 +156,27 @@ namespace Antelope.Properties {
             object obj = GetResourceManager().GetObject(ResourceLoader.GetCachedValue(31607), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
+        
+        /// <summary>
+        ///   The suffix written after a saving percentage.
+        /// </summary>
+        internal static string zmodan798d8d {
+            get {
+                return GetResourceManager().GetString("zmodan798d8d", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Maps the listed state codes to the seeds of ParameterFactory's chains. Any other code
+        ///   gives -1.
+        /// </summary>
+        internal static int MapStateCode(int code) {
+            switch (code) {
+                case 54:
+                    return -27;
+                default:
+                    return -1;
+            }
+        }
     }
 }
