@@ -60,6 +60,16 @@ namespace Antelope.Tests
         }
 
         [Fact]
+        public void DraggingTheWindowRunsThroughTheUser32StandIn()
+        {
+            Harness.FreshSettings();
+            using (AntelopeForm form = Harness.Open())
+            {
+                Harness.Call(form, "OnFormMouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            }
+        }
+
+        [Fact]
         public void AnUnreadableSettingsFileGivesTheDefaults()
         {
             string folder = Harness.FreshSettings();

@@ -3,25 +3,31 @@ using System.Collections.Generic;
 namespace AntelopeCore
 {
 	/// <summary>
-	/// The program's number tables. GetInt and si read the layout and colour table, GetValue the
-	/// settings and level table, GetDouble and vz the double tables, vy the font-size table. An
-	/// index that a table does not hold throws KeyNotFoundException.
+	/// The program's number tables: GetInt, si, GetValue (settings and levels), GetDouble, vz and vy
+	/// (font sizes) each read their own. An index that a table does not hold throws
+	/// KeyNotFoundException.
 	/// </summary>
 	internal static class ConstantProvider
 	{
-		// Layout sizes, colour channels (0..255) and enum values.
+		// GetInt: the form's column indexes, sizes and colour channels (0..255).
 		private static readonly Dictionary<int, int> ints = new Dictionary<int, int>
 		{
-			{ 0, 1 }, { 1, 0 }, { 3, 3 }, { 4, 58 }, { 5, 220 }, { 6, 6 }, { 7, 52 }, { 8, 8 },
-			{ 10, 136 }, { 12, 50 }, { 13, 4 }, { 14, 7 }, { 16, 0 }, { 17, 800 }, { 18, 150 },
-			{ 19, 600 }, { 20, 136 }, { 21, 200 }, { 22, 210 }, { 23, 15 }, { 24, 60 }, { 25, 90 },
-			{ 26, 55 }, { 27, 190 }, { 28, 200 }, { 30, 64 }, { 32, 64 }, { 33, 12 }, { 35, 0 },
-			{ 36, 100 }, { 38, 16 }, { 39, 1 }, { 43, 1 }, { 53, 30 }, { 54, 2 }, { 55, 5 },
-			{ 56, 225 }, { 59, 37 }, { 60, 150 }, { 61, 136 }, { 62, 15 }, { 63, 140 }, { 64, 45 },
-			{ 65, 48 }, { 66, 55 }, { 67, 50 }, { 68, 35 }, { 69, 37 }, { 70, 60 }, { 71, 65 },
-			{ 72, 230 }, { 73, 1 }, { 74, 40 }, { 75, 80 }, { 76, 84 }, { 77, 32 }, { 78, 70 },
-			{ 79, 30 }, { 80, 300 }, { 81, 150 }, { 82, 42 }, { 83, 46 }, { 84, 40 }, { 85, 0 },
-			{ 86, 75 }, { 87, 64 }
+			{ 3, 3 }, { 6, 6 }, { 8, 8 }, { 10, 136 }, { 12, 50 }, { 13, 4 }, { 14, 7 }, { 16, 0 },
+			{ 17, 800 }, { 18, 150 }, { 19, 600 }, { 20, 136 }, { 21, 255 }, { 22, 160 },
+			{ 23, 20 }, { 24, 60 }, { 25, 90 }, { 26, 55 }, { 27, 190 }, { 28, 200 }, { 30, 64 },
+			{ 32, 64 }, { 33, 12 }, { 35, 0 }, { 38, 16 }, { 39, 1 }
+		};
+
+		// si: the designer's and the animations' sizes, colour channels and enum values.
+		private static readonly Dictionary<int, int> statics = new Dictionary<int, int>
+		{
+			{ 0, 1 }, { 1, 0 }, { 4, 58 }, { 5, 220 }, { 6, 6 }, { 7, 52 }, { 16, 0 }, { 18, 150 },
+			{ 20, 136 }, { 21, 200 }, { 22, 210 }, { 23, 15 }, { 32, 4 }, { 33, 12 }, { 36, 100 },
+			{ 38, 16 }, { 43, 9 }, { 53, 30 }, { 54, 2 }, { 55, 5 }, { 56, 225 }, { 59, 37 },
+			{ 60, 150 }, { 61, 136 }, { 62, 15 }, { 63, 140 }, { 64, 45 }, { 65, 48 }, { 66, 55 },
+			{ 67, 50 }, { 68, 35 }, { 69, 37 }, { 70, 60 }, { 71, 65 }, { 72, 230 }, { 73, 8 },
+			{ 74, 40 }, { 75, 80 }, { 76, 84 }, { 77, 32 }, { 78, 70 }, { 79, 30 }, { 80, 300 },
+			{ 81, 150 }, { 82, 42 }, { 83, 46 }, { 84, 40 }, { 85, 0 }, { 86, 75 }, { 87, 64 }
 		};
 
 		// Setting defaults, compression levels and the state-chain seeds and keys.
@@ -61,7 +67,7 @@ namespace AntelopeCore
 
 		public static int si(int index)
 		{
-			return ints[index];
+			return statics[index];
 		}
 
 		public static int GetValue(int index)

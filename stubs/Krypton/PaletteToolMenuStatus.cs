@@ -1,6 +1,6 @@
 // Stand-in for the Krypton Toolkit's tool strip, menu and status strip settings of a palette. The
-// tool strip renderer that KryptonManager installs reads the colours; the fonts are only stored
-// (Mono gives a renderer no hook to set a strip's font before it is laid out).
+// renderer that KryptonManager installs reads the status strip's colours; the other settings and
+// the fonts are only stored (Mono gives a renderer no hook to set a strip's font).
 using System.Drawing;
 
 namespace ComponentFactory.Krypton.Toolkit

@@ -1,8 +1,9 @@
 // Stand-in for VXNFramework's pie graph: our own plain double-buffered control that draws a
-// pie (or ring) of CurrentValue against Maximum, eases the value with a WinForms timer, fades
-// out, and shows a rotating arc while loading.
+// filled pie of CurrentValue against Maximum inside an outer ring, eases the value with a
+// WinForms timer, fades out, and shows a rotating arc while loading. Settings for the variants
+// the program does not use (the ring with a hole, the outlined back, the percentage text) are
+// only stored.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -29,26 +30,13 @@ namespace VXNFramework.Controls.FormBasis.Graph
         private float opacity = 1f;
         private int loadingAngle;
         private bool started;
-
+        private bool isLoadingAnimation;
         private Color alertColor = Color.OrangeRed;
-        private bool alreadyShowBackground;
-        private Font counterFont;
-        private Color counterFontColor = Color.Gray;
         private int currentValue;
         private int easingAmount = 8;
         private int easingSpeed = 15;
-        private Point innerDiameterOffset = Point.Empty;
-        private bool isLoadingAnimation;
         private int maximum = 100;
-        private bool newDesign;
-        private int newDesignRingWidth = 2;
-        private Color pieBackColor = Color.DimGray;
         private Color pieForeColor = Color.DodgerBlue;
-        private bool richShowBackMode = true;
-        private bool syncInOutColor;
-        private Point textOffset = Point.Empty;
-        private bool visibleCounter = true;
-        private bool initialVisibled = true;
 
         public VXBPieGraph()
         {
@@ -78,50 +66,16 @@ namespace VXNFramework.Controls.FormBasis.Graph
             }
         }
 
-        /// <summary>When true the back circle is drawn even while InitialVisibled hides the graph.</summary>
-        [DefaultValue(false)]
-        public bool AlreadyShowBackground
-        {
-            get
-            {
-                return alreadyShowBackground;
-            }
-            set
-            {
-                alreadyShowBackground = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: nothing is drawn while InitialVisibled hides the graph.</summary>
+        public bool AlreadyShowBackground { get; set; }
 
-        /// <summary>Font of the percentage text; the control's Font when null.</summary>
-        public Font CounterFont
-        {
-            get
-            {
-                return counterFont ?? Font;
-            }
-            set
-            {
-                counterFont = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: no percentage text is drawn.</summary>
+        public Font CounterFont { get; set; }
 
-        public Color CounterFontColor
-        {
-            get
-            {
-                return counterFontColor;
-            }
-            set
-            {
-                counterFontColor = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: no percentage text is drawn.</summary>
+        public Color CounterFontColor { get; set; } = Color.Gray;
 
         /// <summary>The value drawn; the sector is clamped to 0..Maximum.</summary>
-        [DefaultValue(0)]
         public int CurrentValue
         {
             get
@@ -136,7 +90,6 @@ namespace VXNFramework.Controls.FormBasis.Graph
         }
 
         /// <summary>Easing divisor: each step moves by (target - current) / EasingAmount, at least 1.</summary>
-        [DefaultValue(8)]
         public int EasingAmount
         {
             get
@@ -150,7 +103,6 @@ namespace VXNFramework.Controls.FormBasis.Graph
         }
 
         /// <summary>Milliseconds between two easing steps.</summary>
-        [DefaultValue(15)]
         public int EasingSpeed
         {
             get
@@ -163,22 +115,10 @@ namespace VXNFramework.Controls.FormBasis.Graph
             }
         }
 
-        /// <summary>Shift in pixels of the hole of the ring (when NewDesign is false).</summary>
-        public Point InnerDiameterOffset
-        {
-            get
-            {
-                return innerDiameterOffset;
-            }
-            set
-            {
-                innerDiameterOffset = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: the pie has no hole.</summary>
+        public Point InnerDiameterOffset { get; set; }
 
         /// <summary>True while the loading arc turns; setting it starts or stops it.</summary>
-        [DefaultValue(false)]
         public bool IsLoadingAnimation
         {
             get
@@ -199,7 +139,6 @@ namespace VXNFramework.Controls.FormBasis.Graph
         }
 
         /// <summary>The value of a full circle; at 0 or below no sector is drawn.</summary>
-        [DefaultValue(100)]
         public int Maximum
         {
             get
@@ -213,49 +152,16 @@ namespace VXNFramework.Controls.FormBasis.Graph
             }
         }
 
-        /// <summary>True draws a full pie inside an outer ring; false draws a ring with a hole.</summary>
-        [DefaultValue(false)]
-        public bool NewDesign
-        {
-            get
-            {
-                return newDesign;
-            }
-            set
-            {
-                newDesign = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: the graph is always a full pie inside an outer ring.</summary>
+        public bool NewDesign { get; set; } = true;
 
-        /// <summary>Pen width of the outer ring of the new design.</summary>
-        [DefaultValue(2)]
-        public int NewDesignRingWidth
-        {
-            get
-            {
-                return newDesignRingWidth;
-            }
-            set
-            {
-                newDesignRingWidth = Math.Max(0, value);
-                Invalidate();
-            }
-        }
+        /// <summary>Pen width of the outer ring.</summary>
+        public int NewDesignRingWidth { get; set; } = 2;
 
-        public Color PieBackColor
-        {
-            get
-            {
-                return pieBackColor;
-            }
-            set
-            {
-                pieBackColor = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Colour of the back circle and of the outer ring.</summary>
+        public Color PieBackColor { get; set; } = Color.DimGray;
 
+        /// <summary>Colour of the sector.</summary>
         public Color PieForeColor
         {
             get
@@ -269,78 +175,20 @@ namespace VXNFramework.Controls.FormBasis.Graph
             }
         }
 
-        /// <summary>True fills the back circle; false only outlines it.</summary>
-        [DefaultValue(true)]
-        public bool RichShowBackMode
-        {
-            get
-            {
-                return richShowBackMode;
-            }
-            set
-            {
-                richShowBackMode = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: the back circle is always filled.</summary>
+        public bool RichShowBackMode { get; set; } = true;
 
-        /// <summary>True draws the outer ring in PieForeColor; false in PieBackColor.</summary>
-        [DefaultValue(false)]
-        public bool SyncInOutColor
-        {
-            get
-            {
-                return syncInOutColor;
-            }
-            set
-            {
-                syncInOutColor = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: the outer ring is always drawn in PieBackColor.</summary>
+        public bool SyncInOutColor { get; set; }
 
-        /// <summary>Shift in pixels of the percentage text from the centre.</summary>
-        public Point TextOffset
-        {
-            get
-            {
-                return textOffset;
-            }
-            set
-            {
-                textOffset = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: no percentage text is drawn.</summary>
+        public Point TextOffset { get; set; }
 
-        [DefaultValue(true)]
-        public bool VisibleCounter
-        {
-            get
-            {
-                return visibleCounter;
-            }
-            set
-            {
-                visibleCounter = value;
-                Invalidate();
-            }
-        }
+        /// <summary>Only stored: no percentage text is drawn.</summary>
+        public bool VisibleCounter { get; set; }
 
         /// <summary>While false nothing is drawn until the first AnimatePie or LoadingAnimationStart.</summary>
-        [DefaultValue(true)]
-        public bool InitialVisibled
-        {
-            get
-            {
-                return initialVisibled;
-            }
-            set
-            {
-                initialVisibled = value;
-                Invalidate();
-            }
-        }
+        public bool InitialVisibled { get; set; } = true;
 
         /// <summary>Stops every animation (their callbacks are dropped) and sets CurrentValue to 0.</summary>
         public void Reset()
@@ -415,62 +263,30 @@ namespace VXNFramework.Controls.FormBasis.Graph
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            bool drawAll = initialVisibled || started;
-            if (!drawAll && !alreadyShowBackground)
-            {
-                return;
-            }
             int side = Math.Min(ClientSize.Width, ClientSize.Height) - 2;
-            if (side <= 2)
+            if (!(InitialVisibled || started) || side <= 2)
             {
                 return;
             }
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
+            int ringWidth = NewDesignRingWidth;
             Rectangle outer = new Rectangle((ClientSize.Width - side) / 2, (ClientSize.Height - side) / 2, side, side);
             Rectangle pie = outer;
-            if (newDesign && newDesignRingWidth > 0)
-            {
-                int inset = newDesignRingWidth + 1;
-                pie.Inflate(-inset, -inset);
-            }
+            pie.Inflate(-ringWidth - 1, -ringWidth - 1);
             if (pie.Width <= 0 || pie.Height <= 0)
             {
                 return;
             }
-
-            GraphicsState saved = g.Save();
-            if (!newDesign)
+            using (SolidBrush brush = new SolidBrush(VXNControlPainting.Fade(PieBackColor, opacity)))
             {
-                // Cut the hole of the ring out of everything drawn for the pie.
-                Rectangle hole = pie;
-                hole.Inflate(-pie.Width / 4, -pie.Height / 4);
-                hole.Offset(innerDiameterOffset);
-                using (GraphicsPath holePath = new GraphicsPath())
-                {
-                    holePath.AddEllipse(hole);
-                    g.SetClip(holePath, CombineMode.Exclude);
-                }
+                g.FillEllipse(brush, pie);
             }
-            DrawBack(g, pie);
-            if (drawAll)
+            DrawSector(g, pie);
+            using (Pen pen = new Pen(VXNControlPainting.Fade(PieBackColor, opacity), ringWidth))
             {
-                DrawSector(g, pie);
-            }
-            g.Restore(saved);
-            if (!drawAll)
-            {
-                return;
-            }
-
-            if (newDesign && newDesignRingWidth > 0)
-            {
-                Color ring = syncInOutColor ? pieForeColor : pieBackColor;
-                using (Pen pen = new Pen(VXNControlPainting.Fade(ring, opacity), newDesignRingWidth))
-                {
-                    float half = newDesignRingWidth / 2f;
-                    g.DrawEllipse(pen, outer.X + half, outer.Y + half, outer.Width - newDesignRingWidth, outer.Height - newDesignRingWidth);
-                }
+                float half = ringWidth / 2f;
+                g.DrawEllipse(pen, outer.X + half, outer.Y + half, outer.Width - ringWidth, outer.Height - ringWidth);
             }
             if (isLoadingAnimation)
             {
@@ -480,10 +296,6 @@ namespace VXNFramework.Controls.FormBasis.Graph
                     RectangleF arc = new RectangleF(outer.X + width / 2f, outer.Y + width / 2f, outer.Width - width, outer.Height - width);
                     g.DrawArc(pen, arc, loadingAngle, LoadingSweepDegrees);
                 }
-            }
-            if (visibleCounter)
-            {
-                DrawCounter(g, outer);
             }
         }
 
@@ -498,32 +310,13 @@ namespace VXNFramework.Controls.FormBasis.Graph
             base.Dispose(disposing);
         }
 
-        private void DrawBack(Graphics g, Rectangle pie)
-        {
-            Color back = VXNControlPainting.Fade(pieBackColor, opacity);
-            if (richShowBackMode)
-            {
-                using (SolidBrush brush = new SolidBrush(back))
-                {
-                    g.FillEllipse(brush, pie);
-                }
-            }
-            else
-            {
-                using (Pen pen = new Pen(back))
-                {
-                    g.DrawEllipse(pen, pie);
-                }
-            }
-        }
-
         private void DrawSector(Graphics g, Rectangle pie)
         {
-            float sweep = SweepAngle();
-            if (sweep <= 0f)
+            if (maximum <= 0 || currentValue <= 0)
             {
                 return;
             }
+            float sweep = (float)(360.0 * Math.Min(currentValue, maximum) / maximum);
             using (SolidBrush brush = new SolidBrush(VXNControlPainting.Fade(pieForeColor, opacity)))
             {
                 if (sweep >= 360f)
@@ -535,38 +328,6 @@ namespace VXNFramework.Controls.FormBasis.Graph
                     g.FillPie(brush, pie, -90f, sweep);
                 }
             }
-        }
-
-        private void DrawCounter(Graphics g, Rectangle outer)
-        {
-            int percent = 0;
-            if (maximum > 0)
-            {
-                percent = (int)Math.Round(100.0 * ClampedValue() / maximum);
-            }
-            string text = percent + "%";
-            Rectangle area = outer;
-            area.Offset(textOffset);
-            TextRenderer.DrawText(g, text, CounterFont, area, VXNControlPainting.Fade(counterFontColor, opacity),
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.SingleLine);
-        }
-
-        private float SweepAngle()
-        {
-            if (maximum <= 0)
-            {
-                return 0f;
-            }
-            return (float)(360.0 * ClampedValue() / maximum);
-        }
-
-        private int ClampedValue()
-        {
-            if (currentValue < 0)
-            {
-                return 0;
-            }
-            return currentValue > maximum ? maximum : currentValue;
         }
 
         private void StopLoading()

@@ -21,9 +21,6 @@ namespace VXNFramework.Controls.FormBasis.Viewer.ImageViewer
         private Image loadedImage;
         private float zoomFactor = 1f;
         private Color backColorEX = SystemColors.Control;
-        private PictureBoxSizeMode defaultSizeMode = PictureBoxSizeMode.Zoom;
-        private bool visibleContextMenu;
-        private ContextMenuStrip zoomMenu;
 
         public VXNImageViewer()
         {
@@ -46,44 +43,16 @@ namespace VXNFramework.Controls.FormBasis.Viewer.ImageViewer
 
         /// <summary>The SizeMode set again each time ImageLocation loads a file.</summary>
         [DefaultValue(PictureBoxSizeMode.Zoom)]
-        public PictureBoxSizeMode DefaultSizeMode
-        {
-            get
-            {
-                return defaultSizeMode;
-            }
-            set
-            {
-                defaultSizeMode = value;
-            }
-        }
+        public PictureBoxSizeMode DefaultSizeMode { get; set; } = PictureBoxSizeMode.Zoom;
 
         /// <summary>Free slot for the caller's own data.</summary>
         [DefaultValue(null)]
         [Browsable(false)]
         public object Meta1 { get; set; }
 
-        /// <summary>When true a right click offers zoom in / zoom out / fit.</summary>
+        /// <summary>Only stored: this stand-in has no context menu.</summary>
         [DefaultValue(false)]
-        public bool VisibleContextMenu
-        {
-            get
-            {
-                return visibleContextMenu;
-            }
-            set
-            {
-                visibleContextMenu = value;
-                if (value && zoomMenu == null)
-                {
-                    zoomMenu = new ContextMenuStrip();
-                    zoomMenu.Items.Add("Zoom in", null, OnZoomInItemClick);
-                    zoomMenu.Items.Add("Zoom out", null, OnZoomOutItemClick);
-                    zoomMenu.Items.Add("Fit", null, OnFitItemClick);
-                }
-                ContextMenuStrip = value ? zoomMenu : null;
-            }
-        }
+        public bool VisibleContextMenu { get; set; }
 
         /// <summary>1 shows the image as its SizeMode does; other values scale the Zoom-fitted size.</summary>
         [Browsable(false)]
@@ -115,7 +84,7 @@ namespace VXNFramework.Controls.FormBasis.Viewer.ImageViewer
                 Image previous = loadedImage;
                 loadedImage = LoadCopy(value);
                 zoomFactor = 1f;
-                SizeMode = defaultSizeMode;
+                SizeMode = DefaultSizeMode;
                 Image = loadedImage;
                 if (previous != null && !ReferenceEquals(previous, Image))
                 {
@@ -162,14 +131,6 @@ namespace VXNFramework.Controls.FormBasis.Viewer.ImageViewer
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
-            {
-                if (zoomMenu != null)
-                {
-                    zoomMenu.Dispose();
-                    zoomMenu = null;
-                }
-            }
             base.Dispose(disposing);
             if (disposing && loadedImage != null)
             {
@@ -181,31 +142,8 @@ namespace VXNFramework.Controls.FormBasis.Viewer.ImageViewer
 
         private void SetZoom(float value)
         {
-            if (value > MaxZoom)
-            {
-                value = MaxZoom;
-            }
-            if (value < MinZoom)
-            {
-                value = MinZoom;
-            }
-            zoomFactor = value;
+            zoomFactor = Math.Max(MinZoom, Math.Min(MaxZoom, value));
             Invalidate();
-        }
-
-        private void OnZoomInItemClick(object sender, EventArgs e)
-        {
-            ZoomIn();
-        }
-
-        private void OnZoomOutItemClick(object sender, EventArgs e)
-        {
-            ZoomOut();
-        }
-
-        private void OnFitItemClick(object sender, EventArgs e)
-        {
-            SetZoom(1f);
         }
 
         private static Image LoadCopy(string path)
