@@ -10,11 +10,6 @@ namespace Antelope.Tests
 {
     public class AddImagesTests
     {
-        private static DataGridView Grid(AntelopeForm form)
-        {
-            return Harness.Get<DataGridView>(form, "dataGrid");
-        }
-
         [Fact]
         public void DroppedImagesAndFoldersBecomeSortedRows()
         {
@@ -30,7 +25,7 @@ namespace Antelope.Tests
             using (AntelopeForm form = Harness.Open())
             {
                 Harness.Drop(form, b, text, c, gifFolder, a);
-                DataGridView grid = Grid(form);
+                DataGridView grid = Harness.Grid(form);
                 Assert.Equal(4, grid.Rows.Count);
                 Assert.Equal(new[] { "a.PNG", "b.png", "c.jpg", "d.gif" }, new[] { grid[2, 0].Value, grid[2, 1].Value, grid[2, 2].Value, grid[2, 3].Value });
                 Assert.Equal(a, grid[3, 0].Value);
@@ -55,7 +50,7 @@ namespace Antelope.Tests
             using (AntelopeForm form = Harness.Open())
             {
                 Harness.Drop(form, text);
-                Assert.Equal(0, Grid(form).Rows.Count);
+                Assert.Equal(0, Harness.Grid(form).Rows.Count);
                 Assert.True(Harness.Get<Control>(form, "chartPanel").Visible);
                 Assert.False(Harness.Get<VXNImageButton>(form, "refreshButton").EnabledButton);
                 Assert.Equal(Properties.Message.MessageText03(), Harness.Get<Label>(form, "countLabel").Text);
@@ -75,16 +70,16 @@ namespace Antelope.Tests
                 Image placeholder = Harness.Get<Image>(form, "placeholderImage");
                 Config.Instance.ShowThumbNail = false;
                 Harness.Drop(form, good);
-                Assert.Same(placeholder, Grid(form)[1, 0].Value);
+                Assert.Same(placeholder, Harness.Grid(form)[1, 0].Value);
 
                 Harness.Call(form, "OnClearItemsClick", form, EventArgs.Empty);
                 Config.Instance.ShowThumbNail = true;
                 Harness.Drop(form, good, broken);
-                Harness.PumpUntil(() => Grid(form)[1, 0].Value != placeholder);
-                Image thumbnail = (Image)Grid(form)[1, 0].Value;
+                Harness.PumpUntil(() => Harness.Grid(form)[1, 0].Value != placeholder);
+                Image thumbnail = (Image)Harness.Grid(form)[1, 0].Value;
                 Assert.Equal(new Size(40, 20), thumbnail.Size);
                 Harness.Pump(300);
-                Assert.Same(placeholder, Grid(form)[1, 1].Value);
+                Assert.Same(placeholder, Harness.Grid(form)[1, 1].Value);
             }
         }
 
@@ -98,7 +93,7 @@ namespace Antelope.Tests
                 Harness.Drop(form, image);
                 Harness.Call(form, "OnClearItemsClick", form, EventArgs.Empty);
                 Harness.Pump(50);
-                Assert.Equal(0, Grid(form).Rows.Count);
+                Assert.Equal(0, Harness.Grid(form).Rows.Count);
                 Assert.False(Harness.Get<VXNImageButton>(form, "refreshButton").EnabledButton);
                 Assert.False(Harness.Get<VXNImageButton>(form, "clearButton").EnabledButton);
                 Assert.True(Harness.Get<Control>(form, "chartPanel").Visible);

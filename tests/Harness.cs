@@ -63,6 +63,11 @@ namespace Antelope.Tests
             }
         }
 
+        public static DataGridView Grid(AntelopeForm form)
+        {
+            return Get<DataGridView>(form, "dataGrid");
+        }
+
         public static T Get<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);

@@ -13,11 +13,6 @@ namespace Antelope.Tests
 {
     public class OptimizeTests
     {
-        private static DataGridView Grid(AntelopeForm form)
-        {
-            return Harness.Get<DataGridView>(form, "dataGrid");
-        }
-
         /// <summary>
         /// Presses the optimize button and waits until the run has ended.
         /// </summary>
@@ -43,7 +38,7 @@ namespace Antelope.Tests
 
         private static long[] CompressedSizes(AntelopeForm form)
         {
-            return Enumerable.Range(0, 3).Select(row => (long)Grid(form)[5, row].Value).ToArray();
+            return Enumerable.Range(0, 3).Select(row => (long)Harness.Grid(form)[5, row].Value).ToArray();
         }
 
         [Fact]
@@ -56,7 +51,7 @@ namespace Antelope.Tests
             {
                 Harness.Drop(form, images);
                 Optimize(form);
-                DataGridView grid = Grid(form);
+                DataGridView grid = Harness.Grid(form);
                 long total = 0;
                 for (int row = 0; row < 3; row++)
                 {
@@ -94,7 +89,7 @@ namespace Antelope.Tests
                 long[] lossy = CompressedSizes(form);
                 for (int row = 0; row < 3; row++)
                 {
-                    Assert.True(lossy[row] < lossless[row], (string)Grid(form)[3, row].Value);
+                    Assert.True(lossy[row] < lossless[row], (string)Harness.Grid(form)[3, row].Value);
                 }
             }
         }
@@ -111,11 +106,11 @@ namespace Antelope.Tests
                 Harness.Drop(form, image);
                 Optimize(form);
                 long optimized = new FileInfo(image).Length;
-                Assert.Equal(optimized, Grid(form)[5, 0].Value);
+                Assert.Equal(optimized, Harness.Grid(form)[5, 0].Value);
                 Harness.Call(form, "OnClearItemsClick", form, EventArgs.Empty);
                 Harness.Drop(form, image);
                 Optimize(form);
-                Assert.Equal(Properties.Message.MessageText16(), Grid(form)[7, 0].Value);
+                Assert.Equal(Properties.Message.MessageText16(), Harness.Grid(form)[7, 0].Value);
                 Assert.Equal(optimized, new FileInfo(image).Length);
                 Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(image), "Antelope")));
             }
@@ -131,8 +126,8 @@ namespace Antelope.Tests
                 Harness.Drop(form, image);
                 File.Delete(image);
                 Optimize(form);
-                Assert.Equal(Properties.Message.MessageText21(), Grid(form)[7, 0].Value);
-                Assert.Equal(DBNull.Value, Grid(form)[5, 0].Value);
+                Assert.Equal(Properties.Message.MessageText21(), Harness.Grid(form)[7, 0].Value);
+                Assert.Equal(DBNull.Value, Harness.Grid(form)[5, 0].Value);
                 Harness.PumpUntil(() => Harness.Get<Label>(form, "countLabel").Text == Properties.Message.MessageText04());
             }
         }
@@ -155,7 +150,7 @@ namespace Antelope.Tests
                 Harness.Call(form, "OnSlideMenuHide", button, EventArgs.Empty);
                 Harness.Call(form, "OnSlideMenuHide", button, EventArgs.Empty);
                 Harness.PumpUntil(() => !button.ToggleSecondaryImage, 120000);
-                object[] statuses = Grid(form).Rows.Cast<DataGridViewRow>().Select(row => row.Cells[7].Value).ToArray();
+                object[] statuses = Harness.Grid(form).Rows.Cast<DataGridViewRow>().Select(row => row.Cells[7].Value).ToArray();
                 Assert.Contains(Properties.Message.MessageText18(), statuses);
                 Assert.DoesNotContain(Properties.Message.MessageText08(), statuses);
                 Assert.True(Harness.Get<VXNImageButton>(form, "clearButton").EnabledButton);
