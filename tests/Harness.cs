@@ -30,6 +30,8 @@ namespace Antelope.Tests
 
         public static AntelopeForm Open()
         {
+            // As under a debugger: a control touched off its UI thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             AntelopeCore.Program.MainForm = new AntelopeForm();
             AntelopeForm form = AntelopeCore.Program.MainForm;
             bool shown = false;

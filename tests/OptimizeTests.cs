@@ -62,6 +62,7 @@ namespace Antelope.Tests
                     Assert.True((long)grid[5, row].Value < (long)grid[6, row].Value, source);
                     Assert.Equal((long)grid[6, row].Value - (long)grid[5, row].Value, grid[4, row].Value);
                     Assert.NotEqual(Properties.Message.MessageText24(), grid[7, row].Value);
+                    Assert.NotEqual(Properties.Message.MessageText17(), grid[7, row].Value);
                     total += (long)grid[6, row].Value;
                 }
                 Harness.PumpUntil(() => Harness.Get<VXBPieGraph>(form, "pieGraph").Maximum == total);

@@ -84,14 +84,18 @@ namespace Antelope {
                             // Saving is one minus the after/before ratio, e.g. 200000 bytes shrunk
                             // to 150000 shows "25.0" followed by the suffix resource. The division
                             // is in float, so a zero-length source does not throw here.
-                            dataGrid[rowIndex, context.RowIndex].Value = $"{((1.0f - (float)state.BaseAmount / (float)state.TotalAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
-                            dataGrid[rowIndex, context.RowIndex].Style = selectedCellStyle;
+                            VXNAsync.Invoker(this, () => {
+                                dataGrid[rowIndex, context.RowIndex].Value = $"{((1.0f - (float)state.BaseAmount / (float)state.TotalAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
+                                dataGrid[rowIndex, context.RowIndex].Style = selectedCellStyle;
+                            });
                             File.Copy(tempfile, args.Label, true);
                             break;
                         case ProcessStatus.NothingOptimized:
                             state.BaseAmount = state.TotalAmount;
-                            dataGrid[rowIndex, context.RowIndex].Value = Message.MessageText16();
-                            dataGrid[rowIndex, context.RowIndex].Style = doneCellStyle;
+                            VXNAsync.Invoker(this, () => {
+                                dataGrid[rowIndex, context.RowIndex].Value = Message.MessageText16();
+                                dataGrid[rowIndex, context.RowIndex].Style = doneCellStyle;
+                            });
                             // Nothing was gained by recompression, so the destination receives the
                             // stripped backup instead of the temp file.
                             File.Copy(backupfile, args.Label, true);
@@ -100,8 +104,10 @@ namespace Antelope {
                         // original size as the result.
                         default:
                             state.BaseAmount = state.TotalAmount;
-                            dataGrid[rowIndex, context.RowIndex].Value = Message.MessageText17();
-                            dataGrid[rowIndex, context.RowIndex].Style = alternateCellStyle;
+                            VXNAsync.Invoker(this, () => {
+                                dataGrid[rowIndex, context.RowIndex].Value = Message.MessageText17();
+                                dataGrid[rowIndex, context.RowIndex].Style = alternateCellStyle;
+                            });
                             break;
                     }
                     VXNAsync.Invoker(this, state.WriteAmounts);
@@ -235,22 +241,28 @@ namespace Antelope {
                     switch (result.Status) {
                         case ProcessStatus.AfterFileUpdated:
                             state.LowAmount = result.AfterFileSize;
-                            dataGrid[rowIndex, job.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
-                            dataGrid[rowIndex, job.RowIndex].Style = selectedCellStyle;
+                            VXNAsync.Invoker(this, () => {
+                                dataGrid[rowIndex, job.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
+                                dataGrid[rowIndex, job.RowIndex].Style = selectedCellStyle;
+                            });
                             File.Copy(tempfile, args.Label, true);
                             break;
                         case ProcessStatus.NothingOptimized:
                             state.LowAmount = state.HighAmount;
-                            dataGrid[rowIndex, job.RowIndex].Value = Message.MessageText16();
-                            dataGrid[rowIndex, job.RowIndex].Style = doneCellStyle;
+                            VXNAsync.Invoker(this, () => {
+                                dataGrid[rowIndex, job.RowIndex].Value = Message.MessageText16();
+                                dataGrid[rowIndex, job.RowIndex].Style = doneCellStyle;
+                            });
                             // With no backup, the unchanged source file itself is copied to the
                             // destination.
                             File.Copy(fileName, args.Label, true);
                             break;
                         default:
                             state.LowAmount = state.HighAmount;
-                            dataGrid[rowIndex, job.RowIndex].Value = Message.MessageText17();
-                            dataGrid[rowIndex, job.RowIndex].Style = alternateCellStyle;
+                            VXNAsync.Invoker(this, () => {
+                                dataGrid[rowIndex, job.RowIndex].Value = Message.MessageText17();
+                                dataGrid[rowIndex, job.RowIndex].Style = alternateCellStyle;
+                            });
                             break;
                     }
                     VXNAsync.Invoker(this, state.WriteRangeCells);

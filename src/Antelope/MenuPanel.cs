@@ -72,9 +72,10 @@ namespace Antelope
             this.voxNCheckBoxRemoveColorProfile.Checked = Config.Instance.RemoveColorProfile;
             this.voxNCheckBoxAntelopeDir.Checked = Config.Instance.SaveAsAntelopeFolder;
             this.voxNCheckBoxOverwriteFiles.Checked = Config.Instance.OverwriteFiles;
-            // The output-folder option can only be used while overwrite is on. This keeps the
-            // initial state consistent with the overwrite handler.
+            // The output-folder and same-directory options can only be used while overwrite is
+            // on. This keeps the initial state consistent with the overwrite handler.
             this.voxNCheckBoxAntelopeDir.Enabled = this.voxNCheckBoxOverwriteFiles.Checked;
+            this.voxNCheckBoxOverWriteInSameDir.Enabled = this.voxNCheckBoxOverwriteFiles.Checked;
             // The trackbar range is 1 to 3. The recommendation label shows only at 2, matching the
             // designer default.
             this.kryptonLabelRecommend.Visible = (Config.Instance.OptimizationFactor == 2);
