@@ -290,14 +290,14 @@ namespace Antelope
 			// Provider values become flags by comparing them with zero, so any nonzero value means
 			// true.
 			Backup = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-			System.Diagnostics.Stopwatch _with1 = new System.Diagnostics.Stopwatch();
-			_with1.Start();
+			System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
+			stopwatch.Start();
 			VXNFramework.Sys.VXNOSUtil.SYSTEM_INFO sysinfo = default(VXNFramework.Sys.VXNOSUtil.SYSTEM_INFO);
 			VXNFramework.Sys.VXNOSUtil.GetSystemInfo(ref sysinfo);
 			// dwNumberOfProcessors is unsigned, and the cast keeps its value for any real
 			// processor count.
 			var cpucount = (int)sysinfo.dwNumberOfProcessors;
-			_with1.Stop();
+			stopwatch.Stop();
 			// A processor count at or above the threshold takes the index-0 value for thumbnails;
 			// a lower count takes the index-1 value.
 			if (cpucount >= AntelopeCore.ConstantProvider.GetValue(3))
@@ -312,130 +312,130 @@ namespace Antelope
 			// Each pass XORs the state with one key and runs the matching case. Every case sets
 			// one setting and names the next state, so assignments run in the order of the state
 			// chain, not the order the cases are written.
-			int tmp = AntelopeCore.ConstantProvider.GetValue(6);
+			int state = AntelopeCore.ConstantProvider.GetValue(6);
 			// The loop exits only through the returning case. A state that matches no case
 			// restarts from the seed, so a broken chain never ends.
 			while (true)
 			{
-				tmp ^= AntelopeCore.ConstantProvider.GetValue(32);
-				switch (tmp)
+				state ^= AntelopeCore.ConstantProvider.GetValue(32);
+				switch (state)
 				{
 					case 40:
 						{
 							OptimizationFactor = AntelopeCore.ConstantProvider.GetValue(2);
-							tmp = 1;
+							state = 1;
 							break;
 						}
 
 					case 41:
 						{
 							AutoProgressive = AntelopeCore.ConstantProvider.GetValue(0) != 0;
-							tmp = 25;
+							state = 25;
 							break;
 						}
 
 					case 42:
 						{
 							TransparencyEffect = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = 3;
+							state = 3;
 							break;
 						}
 
 					case 43:
 						{
 							EnableLossyModeForJPEG = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = AntelopeCore.ConstantProvider.GetValue(13);
+							state = AntelopeCore.ConstantProvider.GetValue(13);
 							break;
 						}
 
 					case 44:
 						{
 							WindowsSizeWidth = AntelopeCore.ConstantProvider.GetValue(17);
-							tmp = 7;
+							state = 7;
 							break;
 						}
 
 					case 45:
 						{
 							InterlacedForGif = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = 10;
+							state = 10;
 							break;
 						}
 
 					case 46:
 						{
 							RemoveExif = AntelopeCore.ConstantProvider.GetValue(0) != 0;
-							tmp = 26;
+							state = 26;
 							break;
 						}
 
 					case 47:
 						{
 							Interlaced = AntelopeCore.ConstantProvider.GetValue(0) != 0;
-							tmp = 28;
+							state = 28;
 							break;
 						}
 
 					case 48:
 						{
 							WindowsPositionY = -1;
-							tmp = 30;
+							state = 30;
 							break;
 						}
 
 					case 49:
 						{
 							WindowsPositionX = -1;
-							tmp = 2;
+							state = 2;
 							break;
 						}
 
 					case 50:
 						{
 							OverwriteFiles = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = 29;
+							state = 29;
 							break;
 						}
 
 					case 51:
 						{
 							OptimizeLevelForGIf = AntelopeCore.ConstantProvider.GetValue(0);
-							tmp = 27;
+							state = 27;
 							break;
 						}
 
 					case 52:
 						{
 							EnableLossyModeForPNG = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = 24;
+							state = 24;
 							break;
 						}
 
 					case 53:
 						{
 							WindowsSizeHeight = AntelopeCore.ConstantProvider.GetValue(19);
-							tmp = 11;
+							state = 11;
 							break;
 						}
 
 					case 54:
 						{
 							OverwriteInSameDir = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = 31;
+							state = 31;
 							break;
 						}
 
 					case 55:
 						{
 							RemoveColorProfile = AntelopeCore.ConstantProvider.GetValue(1) != 0;
-							tmp = 0;
+							state = 0;
 							break;
 						}
 
 					case 56:
 						{
 							SaveAsAntelopeFolder = AntelopeCore.ConstantProvider.GetValue(0) != 0;
-							tmp = 5;
+							state = 5;
 							break;
 						}
 
@@ -446,7 +446,7 @@ namespace Antelope
 
 					default:
 						{
-							tmp = AntelopeCore.ConstantProvider.GetValue(6);
+							state = AntelopeCore.ConstantProvider.GetValue(6);
 							break;
 						}
 				}

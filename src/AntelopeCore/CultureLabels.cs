@@ -10,9 +10,8 @@ namespace AntelopeCore
 		/// </summary>
 		public static string SelectLabel()
 		{
-			string tmp = Thread.CurrentThread.CurrentUICulture.Name;
 			// StartsWith(string) compares using the current culture.
-			if (tmp.StartsWith(ResourceLoader.GetCachedValue(30306)))
+			if (Thread.CurrentThread.CurrentUICulture.Name.StartsWith(ResourceLoader.GetCachedValue(30306)))
 			{
 				return LocalizedLabel;
 			}
@@ -25,10 +24,9 @@ namespace AntelopeCore
 		/// Maps each listed code to a fixed negative value. Any other code gives -1, which no
 		/// listed code returns.
 		/// </summary>
-		internal static int ResolveCode(int _par1)
+		internal static int ResolveCode(int code)
 		{
-			int xCase = _par1;
-			switch (xCase)
+			switch (code)
 			{
 				case -49:
 					{

@@ -7,14 +7,13 @@ namespace AntelopeCore
 	/// </summary>
 	internal sealed class ParameterFactory
 	{
-		public static ParameterSet CreateParameters(int _par1)
+		public static ParameterSet CreateParameters(int level)
 		{
 			var _Core = new ParameterSet();
-			int xCase = _par1;
 			// Levels count from the provider value at index 0. A level below that base, or more
 			// than eight above it, falls to the default and gets a set whose seven values are all
 			// zero.
-			switch (xCase - ConstantProvider.GetValue(0))
+			switch (level - ConstantProvider.GetValue(0))
 			{
 				case 0:
 					{
