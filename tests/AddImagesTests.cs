@@ -34,9 +34,9 @@ namespace Antelope.Tests
                 Assert.Equal(DBNull.Value, grid[4, 0].Value);
                 Assert.Equal(true, grid[0, 0].Value);
                 Assert.Equal("JPG", grid[8, 2].Value);
-                Assert.True(Harness.Get<VXNImageButton>(form, "refreshButton").EnabledButton);
+                Assert.True(Harness.Get<VXNImageButton>(form, "optimizeButton").EnabledButton);
                 Assert.True(Harness.Get<VXNImageButton>(form, "clearButton").EnabledButton);
-                Assert.False(Harness.Get<Control>(form, "chartPanel").Visible);
+                Assert.False(Harness.Get<Control>(form, "emptyListPanel").Visible);
                 Assert.StartsWith("4", Harness.Get<Label>(form, "countLabel").Text);
             }
         }
@@ -51,8 +51,8 @@ namespace Antelope.Tests
             {
                 Harness.Drop(form, text);
                 Assert.Equal(0, Harness.Grid(form).Rows.Count);
-                Assert.True(Harness.Get<Control>(form, "chartPanel").Visible);
-                Assert.False(Harness.Get<VXNImageButton>(form, "refreshButton").EnabledButton);
+                Assert.True(Harness.Get<Control>(form, "emptyListPanel").Visible);
+                Assert.False(Harness.Get<VXNImageButton>(form, "optimizeButton").EnabledButton);
                 Assert.Equal(Properties.Message.MessageText03(), Harness.Get<Label>(form, "countLabel").Text);
             }
         }
@@ -94,9 +94,9 @@ namespace Antelope.Tests
                 Harness.Call(form, "OnClearItemsClick", form, EventArgs.Empty);
                 Harness.Pump(50);
                 Assert.Equal(0, Harness.Grid(form).Rows.Count);
-                Assert.False(Harness.Get<VXNImageButton>(form, "refreshButton").EnabledButton);
+                Assert.False(Harness.Get<VXNImageButton>(form, "optimizeButton").EnabledButton);
                 Assert.False(Harness.Get<VXNImageButton>(form, "clearButton").EnabledButton);
-                Assert.True(Harness.Get<Control>(form, "chartPanel").Visible);
+                Assert.True(Harness.Get<Control>(form, "emptyListPanel").Visible);
                 Assert.Equal(Properties.Message.MessageText07(), Harness.Get<Label>(form, "countLabel").Text);
             }
         }

@@ -18,8 +18,8 @@ namespace Antelope.Tests
         /// </summary>
         private static void Optimize(AntelopeForm form)
         {
-            VXNImageButton button = Harness.Get<VXNImageButton>(form, "refreshButton");
-            Harness.Call(form, "OnSlideMenuHide", button, EventArgs.Empty);
+            VXNImageButton button = Harness.Get<VXNImageButton>(form, "optimizeButton");
+            Harness.Call(form, "OnOptimizeButtonClick", button, EventArgs.Empty);
             Assert.True(button.ToggleSecondaryImage);
             Harness.PumpUntil(() => !button.ToggleSecondaryImage, 120000);
         }
@@ -147,9 +147,9 @@ namespace Antelope.Tests
             using (AntelopeForm form = Harness.Open())
             {
                 Harness.Drop(form, images);
-                VXNImageButton button = Harness.Get<VXNImageButton>(form, "refreshButton");
-                Harness.Call(form, "OnSlideMenuHide", button, EventArgs.Empty);
-                Harness.Call(form, "OnSlideMenuHide", button, EventArgs.Empty);
+                VXNImageButton button = Harness.Get<VXNImageButton>(form, "optimizeButton");
+                Harness.Call(form, "OnOptimizeButtonClick", button, EventArgs.Empty);
+                Harness.Call(form, "OnOptimizeButtonClick", button, EventArgs.Empty);
                 Harness.PumpUntil(() => !button.ToggleSecondaryImage, 120000);
                 object[] statuses = Harness.Grid(form).Rows.Cast<DataGridViewRow>().Select(row => row.Cells[7].Value).ToArray();
                 Assert.Contains(Properties.Message.MessageText18(), statuses);

@@ -38,7 +38,7 @@ namespace Antelope.Tests
                 Harness.Call(form, "OnZoomOutButtonClick", form, EventArgs.Empty);
                 Assert.True(viewer.ZoomFactor < 1);
 
-                Harness.Call(form, "OnSortButtonClick", form, EventArgs.Empty);
+                Harness.Call(form, "OnClosePreviewButtonClick", form, EventArgs.Empty);
                 Harness.PumpUntil(() => !panel.Visible);
             }
         }

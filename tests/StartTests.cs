@@ -20,8 +20,8 @@ namespace Antelope.Tests
                 Assert.Equal(new Size(800, 600), form.Size);
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
                 Assert.Equal(new Point(screen.Width / 2 - 400, screen.Height / 2 - 300), form.Location);
-                Assert.True(Harness.Get<Control>(form, "refreshButton").Visible);
-                Assert.True(Harness.Get<Control>(form, "chartPanel").Visible);
+                Assert.True(Harness.Get<Control>(form, "optimizeButton").Visible);
+                Assert.True(Harness.Get<Control>(form, "emptyListPanel").Visible);
             }
         }
 

@@ -80,7 +80,7 @@ namespace Antelope
 			// Tiny components.
 			//
 			this.footerPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
-			this.sortButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.closePreviewButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.filterButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.sidePanel = new System.Windows.Forms.Panel();
 			this.hintLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -88,36 +88,36 @@ namespace Antelope
 			this.zoomInButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.slideMenu = new VXNFramework.Controls.FormBasis.Panel.VXNSlideMenuPanel();
 			this.mainPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
-			this.chartPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+			this.emptyListPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.titleLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.dataGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
 			this.selectColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-			this.actionColumn = new System.Windows.Forms.DataGridViewImageColumn();
+			this.thumbnailColumn = new System.Windows.Forms.DataGridViewImageColumn();
 			this.nameTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.pathTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.sizeTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.dateTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.savedSizeTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.optimizedSizeTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.originalSizeTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.resultTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.typeTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.tagTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.noteTextColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.dataSet = new System.Data.DataSet();
 			this.itemsTable = new System.Data.DataTable();
-			this.keyColumn = new System.Data.DataColumn();
-			this.idColumn = new System.Data.DataColumn();
-			this.pathColumn = new System.Data.DataColumn();
-			this.typeColumn = new System.Data.DataColumn();
-			this.nameColumn = new System.Data.DataColumn();
-			this.sizeColumn = new System.Data.DataColumn();
-			this.dateColumn = new System.Data.DataColumn();
-			this.extensionColumn = new System.Data.DataColumn();
-			this.flagColumn = new System.Data.DataColumn();
+			this.selectDataColumn = new System.Data.DataColumn();
+			this.thumbnailDataColumn = new System.Data.DataColumn();
+			this.fileNameDataColumn = new System.Data.DataColumn();
+			this.filePathDataColumn = new System.Data.DataColumn();
+			this.savedSizeDataColumn = new System.Data.DataColumn();
+			this.optimizedSizeDataColumn = new System.Data.DataColumn();
+			this.originalSizeDataColumn = new System.Data.DataColumn();
+			this.resultDataColumn = new System.Data.DataColumn();
+			this.typeDataColumn = new System.Data.DataColumn();
 			this.headerPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.closeButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.toolbarPanel = new System.Windows.Forms.Panel();
 			this.countLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.clearButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.menuButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
-			this.refreshButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.optimizeButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.pieGraph = new VXNFramework.Controls.FormBasis.Graph.VXBPieGraph();
 			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.iconColumn = new System.Windows.Forms.DataGridViewImageColumn();
@@ -137,8 +137,8 @@ namespace Antelope
 			this.footerPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.mainPanel)).BeginInit();
 			this.mainPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.chartPanel)).BeginInit();
-			this.chartPanel.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.emptyListPanel)).BeginInit();
+			this.emptyListPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataSet)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.itemsTable)).BeginInit();
@@ -383,7 +383,7 @@ namespace Antelope
 			//
 			// Tiny components.
 			//
-			this.footerPanel.Controls.Add(this.sortButton);
+			this.footerPanel.Controls.Add(this.closePreviewButton);
 			this.footerPanel.Controls.Add(this.filterButton);
 			this.footerPanel.Controls.Add(this.sidePanel);
 			this.footerPanel.Controls.Add(this.hintLabel);
@@ -396,17 +396,17 @@ namespace Antelope
 			this.footerPanel.Click += new System.EventHandler(this.OnFooterPanelClick);
 			this.footerPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFormMouseDown);
 
-			this.sortButton.BackColor = System.Drawing.Color.Transparent;
-			this.sortButton.EnableAutoGrayScale = false;
-			resources.ApplyResources(this.sortButton, ResourceLoader.GetCachedValue(25679));
-			this.sortButton.MouseDownStateImage = global::Antelope.Properties.Resources.ResourceImage07();
-			this.sortButton.MouseDownStateImage2ND = global::Antelope.Properties.Resources.ResourceImage06();
-			this.sortButton.MouseNormalStateImage = global::Antelope.Properties.Resources.ResourceImage08();
-			this.sortButton.MouseNormalStateImage2ND = global::Antelope.Properties.Resources.ResourceImage06();
-			this.sortButton.MouseOverStateImage = global::Antelope.Properties.Resources.ResourceImage09();
-			this.sortButton.MouseOverStateImage2ND = global::Antelope.Properties.Resources.ResourceImage06();
-			this.sortButton.Name = ResourceLoader.GetCachedValue(25679);
-			this.sortButton.Click += new System.EventHandler(this.OnSortButtonClick);
+			this.closePreviewButton.BackColor = System.Drawing.Color.Transparent;
+			this.closePreviewButton.EnableAutoGrayScale = false;
+			resources.ApplyResources(this.closePreviewButton, ResourceLoader.GetCachedValue(25679));
+			this.closePreviewButton.MouseDownStateImage = global::Antelope.Properties.Resources.ResourceImage07();
+			this.closePreviewButton.MouseDownStateImage2ND = global::Antelope.Properties.Resources.ResourceImage06();
+			this.closePreviewButton.MouseNormalStateImage = global::Antelope.Properties.Resources.ResourceImage08();
+			this.closePreviewButton.MouseNormalStateImage2ND = global::Antelope.Properties.Resources.ResourceImage06();
+			this.closePreviewButton.MouseOverStateImage = global::Antelope.Properties.Resources.ResourceImage09();
+			this.closePreviewButton.MouseOverStateImage2ND = global::Antelope.Properties.Resources.ResourceImage06();
+			this.closePreviewButton.Name = ResourceLoader.GetCachedValue(25679);
+			this.closePreviewButton.Click += new System.EventHandler(this.OnClosePreviewButtonClick);
 
 			this.filterButton.BackColor = System.Drawing.Color.Transparent;
 			this.filterButton.EnableAutoGrayScale = false;
@@ -476,19 +476,19 @@ namespace Antelope
 			//
 			// Main panel.
 			//
-			this.mainPanel.Controls.Add(this.chartPanel);
+			this.mainPanel.Controls.Add(this.emptyListPanel);
 			this.mainPanel.Controls.Add(this.dataGrid);
 			this.mainPanel.Controls.Add(this.headerPanel);
 			resources.ApplyResources(this.mainPanel, ResourceLoader.GetCachedValue(30924));
 			this.mainPanel.Name = ResourceLoader.GetCachedValue(30924);
 
-			this.chartPanel.AllowDrop = true;
-			this.chartPanel.Controls.Add(this.titleLabel);
-			resources.ApplyResources(this.chartPanel, ResourceLoader.GetCachedValue(30900));
-			this.chartPanel.Name = ResourceLoader.GetCachedValue(30900);
-			this.chartPanel.StateCommon.Color1 = System.Drawing.Color.FromArgb(ConstantProvider.si(59), ConstantProvider.si(59), ConstantProvider.si(74));
-			this.chartPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnViewFileDropped);
-			this.chartPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnViewDragEnter);
+			this.emptyListPanel.AllowDrop = true;
+			this.emptyListPanel.Controls.Add(this.titleLabel);
+			resources.ApplyResources(this.emptyListPanel, ResourceLoader.GetCachedValue(30900));
+			this.emptyListPanel.Name = ResourceLoader.GetCachedValue(30900);
+			this.emptyListPanel.StateCommon.Color1 = System.Drawing.Color.FromArgb(ConstantProvider.si(59), ConstantProvider.si(59), ConstantProvider.si(74));
+			this.emptyListPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnEmptyListFileDropped);
+			this.emptyListPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnEmptyListDragEnter);
 
 			this.titleLabel.AllowDrop = true;
 			resources.ApplyResources(this.titleLabel, ResourceLoader.GetCachedValue(30905));
@@ -496,8 +496,8 @@ namespace Antelope
 			this.titleLabel.StateCommon.ShortText.Color1 = System.Drawing.Color.FromArgb(ConstantProvider.si(81), ConstantProvider.si(81), ConstantProvider.si(81));
 			this.titleLabel.StateCommon.ShortText.Font = new System.Drawing.Font(ResourceLoader.GetCachedValue(29710), ConstantProvider.vy(8), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.titleLabel.Values.Text = resources.GetString(ResourceLoader.GetCachedValue(30894));
-			this.titleLabel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnViewFileDropped);
-			this.titleLabel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnViewDragEnter);
+			this.titleLabel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnEmptyListFileDropped);
+			this.titleLabel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnEmptyListDragEnter);
 
 			//
 			// Data grid.
@@ -515,14 +515,14 @@ namespace Antelope
 			resources.ApplyResources(this.dataGrid, ResourceLoader.GetCachedValue(26598));
 			this.dataGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 				this.selectColumn,
-				this.actionColumn,
+				this.thumbnailColumn,
 				this.nameTextColumn,
 				this.pathTextColumn,
-				this.sizeTextColumn,
-				this.dateTextColumn,
-				this.typeTextColumn,
-				this.tagTextColumn,
-				this.noteTextColumn});
+				this.savedSizeTextColumn,
+				this.optimizedSizeTextColumn,
+				this.originalSizeTextColumn,
+				this.resultTextColumn,
+				this.typeTextColumn});
 			this.dataGrid.DataMember = ResourceLoader.GetCachedValue(30800);
 			this.dataGrid.DataSource = this.dataSet;
 			this.dataGrid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
@@ -566,13 +566,13 @@ namespace Antelope
 			this.selectColumn.Name = ResourceLoader.GetCachedValue(30791);
 			this.selectColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 
-			this.actionColumn.DataPropertyName = ResourceLoader.GetCachedValue(30797);
-			resources.ApplyResources(this.actionColumn, ResourceLoader.GetCachedValue(31069));
-			this.actionColumn.Image = global::Antelope.Properties.Resources.ResourceImage18();
-			this.actionColumn.Name = ResourceLoader.GetCachedValue(31069);
-			this.actionColumn.ReadOnly = true;
-			this.actionColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-			this.actionColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+			this.thumbnailColumn.DataPropertyName = ResourceLoader.GetCachedValue(30797);
+			resources.ApplyResources(this.thumbnailColumn, ResourceLoader.GetCachedValue(31069));
+			this.thumbnailColumn.Image = global::Antelope.Properties.Resources.ResourceImage18();
+			this.thumbnailColumn.Name = ResourceLoader.GetCachedValue(31069);
+			this.thumbnailColumn.ReadOnly = true;
+			this.thumbnailColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+			this.thumbnailColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
 
 			this.nameTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30775);
 			resources.ApplyResources(this.nameTextColumn, ResourceLoader.GetCachedValue(26601));
@@ -584,43 +584,43 @@ namespace Antelope
 			this.pathTextColumn.Name = ResourceLoader.GetCachedValue(26575);
 			this.pathTextColumn.ReadOnly = true;
 
-			this.sizeTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30777);
+			this.savedSizeTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30777);
 			dataGridViewCellStyle3.Alignment = (System.Windows.Forms.DataGridViewContentAlignment)ConstantProvider.si(87);
 			dataGridViewCellStyle3.Format = ResourceLoader.GetCachedValue(31704);
 			dataGridViewCellStyle3.NullValue = null;
-			this.sizeTextColumn.DefaultCellStyle = dataGridViewCellStyle3;
-			resources.ApplyResources(this.sizeTextColumn, ResourceLoader.GetCachedValue(26541));
-			this.sizeTextColumn.Name = ResourceLoader.GetCachedValue(26541);
-			this.sizeTextColumn.ReadOnly = true;
+			this.savedSizeTextColumn.DefaultCellStyle = dataGridViewCellStyle3;
+			resources.ApplyResources(this.savedSizeTextColumn, ResourceLoader.GetCachedValue(26541));
+			this.savedSizeTextColumn.Name = ResourceLoader.GetCachedValue(26541);
+			this.savedSizeTextColumn.ReadOnly = true;
 
-			this.dateTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30764);
+			this.optimizedSizeTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30764);
 			dataGridViewCellStyle4.Alignment = (System.Windows.Forms.DataGridViewContentAlignment)ConstantProvider.si(87);
 			dataGridViewCellStyle4.Format = ResourceLoader.GetCachedValue(31704);
 			dataGridViewCellStyle4.NullValue = null;
-			this.dateTextColumn.DefaultCellStyle = dataGridViewCellStyle4;
-			resources.ApplyResources(this.dateTextColumn, ResourceLoader.GetCachedValue(26504));
-			this.dateTextColumn.Name = ResourceLoader.GetCachedValue(26504);
-			this.dateTextColumn.ReadOnly = true;
+			this.optimizedSizeTextColumn.DefaultCellStyle = dataGridViewCellStyle4;
+			resources.ApplyResources(this.optimizedSizeTextColumn, ResourceLoader.GetCachedValue(26504));
+			this.optimizedSizeTextColumn.Name = ResourceLoader.GetCachedValue(26504);
+			this.optimizedSizeTextColumn.ReadOnly = true;
 
-			this.typeTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30749);
+			this.originalSizeTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(30749);
 			dataGridViewCellStyle5.Alignment = (System.Windows.Forms.DataGridViewContentAlignment)ConstantProvider.si(87);
 			dataGridViewCellStyle5.Format = ResourceLoader.GetCachedValue(31704);
 			dataGridViewCellStyle5.NullValue = null;
-			this.typeTextColumn.DefaultCellStyle = dataGridViewCellStyle5;
-			resources.ApplyResources(this.typeTextColumn, ResourceLoader.GetCachedValue(31685));
-			this.typeTextColumn.Name = ResourceLoader.GetCachedValue(31685);
+			this.originalSizeTextColumn.DefaultCellStyle = dataGridViewCellStyle5;
+			resources.ApplyResources(this.originalSizeTextColumn, ResourceLoader.GetCachedValue(31685));
+			this.originalSizeTextColumn.Name = ResourceLoader.GetCachedValue(31685);
+			this.originalSizeTextColumn.ReadOnly = true;
+
+			this.resultTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(31653);
+			resources.ApplyResources(this.resultTextColumn, ResourceLoader.GetCachedValue(31650));
+			this.resultTextColumn.Name = ResourceLoader.GetCachedValue(31650);
+			this.resultTextColumn.ReadOnly = true;
+
+			this.typeTextColumn.AutoSizeMode = (System.Windows.Forms.DataGridViewAutoSizeColumnMode)ConstantProvider.si(38);
+			this.typeTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(31618);
+			resources.ApplyResources(this.typeTextColumn, ResourceLoader.GetCachedValue(31625));
+			this.typeTextColumn.Name = ResourceLoader.GetCachedValue(31625);
 			this.typeTextColumn.ReadOnly = true;
-
-			this.tagTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(31653);
-			resources.ApplyResources(this.tagTextColumn, ResourceLoader.GetCachedValue(31650));
-			this.tagTextColumn.Name = ResourceLoader.GetCachedValue(31650);
-			this.tagTextColumn.ReadOnly = true;
-
-			this.noteTextColumn.AutoSizeMode = (System.Windows.Forms.DataGridViewAutoSizeColumnMode)ConstantProvider.si(38);
-			this.noteTextColumn.DataPropertyName = ResourceLoader.GetCachedValue(31618);
-			resources.ApplyResources(this.noteTextColumn, ResourceLoader.GetCachedValue(31625));
-			this.noteTextColumn.Name = ResourceLoader.GetCachedValue(31625);
-			this.noteTextColumn.ReadOnly = true;
 
 			//
 			// Data set.
@@ -630,32 +630,32 @@ namespace Antelope
 			this.dataSet.Tables.AddRange(new System.Data.DataTable[] {
 				this.itemsTable});
 			this.itemsTable.Columns.AddRange(new System.Data.DataColumn[] {
-				this.keyColumn,
-				this.idColumn,
-				this.pathColumn,
-				this.typeColumn,
-				this.nameColumn,
-				this.sizeColumn,
-				this.dateColumn,
-				this.extensionColumn,
-				this.flagColumn});
+				this.selectDataColumn,
+				this.thumbnailDataColumn,
+				this.fileNameDataColumn,
+				this.filePathDataColumn,
+				this.savedSizeDataColumn,
+				this.optimizedSizeDataColumn,
+				this.originalSizeDataColumn,
+				this.resultDataColumn,
+				this.typeDataColumn});
 			this.itemsTable.RemotingFormat = System.Data.SerializationFormat.Binary;
 			this.itemsTable.TableName = ResourceLoader.GetCachedValue(30800);
-			this.keyColumn.ColumnName = ResourceLoader.GetCachedValue(30791);
-			this.keyColumn.DataType = typeof(bool);
-			this.idColumn.ColumnName = ResourceLoader.GetCachedValue(30797);
-			this.idColumn.DataType = typeof(object);
-			this.pathColumn.ColumnName = ResourceLoader.GetCachedValue(30775);
-			this.typeColumn.ColumnName = ResourceLoader.GetCachedValue(30770);
-			this.nameColumn.Caption = ResourceLoader.GetCachedValue(30777);
-			this.nameColumn.ColumnName = ResourceLoader.GetCachedValue(30777);
-			this.nameColumn.DataType = typeof(long);
-			this.sizeColumn.ColumnName = ResourceLoader.GetCachedValue(30764);
-			this.sizeColumn.DataType = typeof(long);
-			this.dateColumn.ColumnName = ResourceLoader.GetCachedValue(30749);
-			this.dateColumn.DataType = typeof(long);
-			this.extensionColumn.ColumnName = ResourceLoader.GetCachedValue(31653);
-			this.flagColumn.ColumnName = ResourceLoader.GetCachedValue(31618);
+			this.selectDataColumn.ColumnName = ResourceLoader.GetCachedValue(30791);
+			this.selectDataColumn.DataType = typeof(bool);
+			this.thumbnailDataColumn.ColumnName = ResourceLoader.GetCachedValue(30797);
+			this.thumbnailDataColumn.DataType = typeof(object);
+			this.fileNameDataColumn.ColumnName = ResourceLoader.GetCachedValue(30775);
+			this.filePathDataColumn.ColumnName = ResourceLoader.GetCachedValue(30770);
+			this.savedSizeDataColumn.Caption = ResourceLoader.GetCachedValue(30777);
+			this.savedSizeDataColumn.ColumnName = ResourceLoader.GetCachedValue(30777);
+			this.savedSizeDataColumn.DataType = typeof(long);
+			this.optimizedSizeDataColumn.ColumnName = ResourceLoader.GetCachedValue(30764);
+			this.optimizedSizeDataColumn.DataType = typeof(long);
+			this.originalSizeDataColumn.ColumnName = ResourceLoader.GetCachedValue(30749);
+			this.originalSizeDataColumn.DataType = typeof(long);
+			this.resultDataColumn.ColumnName = ResourceLoader.GetCachedValue(31653);
+			this.typeDataColumn.ColumnName = ResourceLoader.GetCachedValue(31618);
 
 			//
 			// Header panel.
@@ -665,7 +665,7 @@ namespace Antelope
 			this.headerPanel.Controls.Add(this.countLabel);
 			this.headerPanel.Controls.Add(this.clearButton);
 			this.headerPanel.Controls.Add(this.menuButton);
-			this.headerPanel.Controls.Add(this.refreshButton);
+			this.headerPanel.Controls.Add(this.optimizeButton);
 			this.headerPanel.Controls.Add(this.pieGraph);
 			resources.ApplyResources(this.headerPanel, ResourceLoader.GetCachedValue(30747));
 			this.headerPanel.Name = ResourceLoader.GetCachedValue(30747);
@@ -724,18 +724,18 @@ namespace Antelope
 			this.menuButton.Name = ResourceLoader.GetCachedValue(26153);
 			this.menuButton.Click += new System.EventHandler(this.OnMenuToggleClick);
 
-			this.refreshButton.BackColor = System.Drawing.Color.Transparent;
-			this.refreshButton.EnableAutoGrayScale = false;
-			resources.ApplyResources(this.refreshButton, ResourceLoader.GetCachedValue(26129));
-			this.refreshButton.MouseDownStateImage = global::Antelope.Properties.Resources.ResourceImage11();
-			this.refreshButton.MouseDownStateImage2ND = global::Antelope.Properties.Resources.ResourceImage01();
-			this.refreshButton.MouseNormalStateImage = global::Antelope.Properties.Resources.ResourceImage12();
-			this.refreshButton.MouseNormalStateImage2ND = global::Antelope.Properties.Resources.ResourceImage03();
-			this.refreshButton.MouseOverStateImage = global::Antelope.Properties.Resources.ResourceImage13();
-			this.refreshButton.MouseOverStateImage2ND = global::Antelope.Properties.Resources.ResourceImage04();
-			this.refreshButton.Name = ResourceLoader.GetCachedValue(26129);
-			this.toolTip.SetToolTip(this.refreshButton, resources.GetString(ResourceLoader.GetCachedValue(26117)));
-			this.refreshButton.Click += new System.EventHandler(this.OnSlideMenuHide);
+			this.optimizeButton.BackColor = System.Drawing.Color.Transparent;
+			this.optimizeButton.EnableAutoGrayScale = false;
+			resources.ApplyResources(this.optimizeButton, ResourceLoader.GetCachedValue(26129));
+			this.optimizeButton.MouseDownStateImage = global::Antelope.Properties.Resources.ResourceImage11();
+			this.optimizeButton.MouseDownStateImage2ND = global::Antelope.Properties.Resources.ResourceImage01();
+			this.optimizeButton.MouseNormalStateImage = global::Antelope.Properties.Resources.ResourceImage12();
+			this.optimizeButton.MouseNormalStateImage2ND = global::Antelope.Properties.Resources.ResourceImage03();
+			this.optimizeButton.MouseOverStateImage = global::Antelope.Properties.Resources.ResourceImage13();
+			this.optimizeButton.MouseOverStateImage2ND = global::Antelope.Properties.Resources.ResourceImage04();
+			this.optimizeButton.Name = ResourceLoader.GetCachedValue(26129);
+			this.toolTip.SetToolTip(this.optimizeButton, resources.GetString(ResourceLoader.GetCachedValue(26117)));
+			this.optimizeButton.Click += new System.EventHandler(this.OnOptimizeButtonClick);
 
 			//
 			// Pie graph.
@@ -842,7 +842,7 @@ namespace Antelope
 			this.StateCommon.Header.Content.ShortText.TextH = (PaletteRelativeAlign)1;
 			this.StateCommon.OverlayHeaders = InheritBool.False;
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnMainFormClosed);
-			this.Load += new System.EventHandler(this.OnFormShown);
+			this.Load += new System.EventHandler(this.OnMainFormLoad);
 			this.Shown += new System.EventHandler(this.OnMainFormShown);
 			this.Resize += new System.EventHandler(this.OnMainFormResize);
 			this.statusStrip.ResumeLayout(false);
@@ -856,9 +856,9 @@ namespace Antelope
 			this.footerPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.mainPanel)).EndInit();
 			this.mainPanel.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.chartPanel)).EndInit();
-			this.chartPanel.ResumeLayout(false);
-			this.chartPanel.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.emptyListPanel)).EndInit();
+			this.emptyListPanel.ResumeLayout(false);
+			this.emptyListPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataSet)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.itemsTable)).EndInit();

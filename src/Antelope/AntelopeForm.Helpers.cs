@@ -29,14 +29,14 @@ namespace Antelope
 
 				public void ApplyPendingStyle()
 				{
-					this.Row.Cells[this.Scope.oj.rowIndex].Value = Message.MessageText08();
-					this.Row.Cells[this.Scope.oj.rowIndex].Style = this.Scope.oj.defaultCellStyle;
+					this.Row.Cells[this.Scope.Form.resultColumnIndex].Value = Message.MessageText08();
+					this.Row.Cells[this.Scope.Form.resultColumnIndex].Style = this.Scope.Form.defaultCellStyle;
 				}
 
-				public void ApplyDoneStyle()
+				public void ApplySkippedStyle()
 				{
-					this.Row.Cells[this.Scope.oj.rowIndex].Value = Message.MessageText09();
-					this.Row.Cells[this.Scope.oj.rowIndex].Style = this.Scope.oj.defaultCellStyle;
+					this.Row.Cells[this.Scope.Form.resultColumnIndex].Value = Message.MessageText09();
+					this.Row.Cells[this.Scope.Form.resultColumnIndex].Style = this.Scope.Form.defaultCellStyle;
 				}
 			}
 		}
@@ -45,7 +45,7 @@ namespace Antelope
 		{
 			public long TotalAmount;
 
-			public long PaidAmount;
+			public long OptimizedAmount;
 
 			public AntelopeForm Form;
 
@@ -59,7 +59,7 @@ namespace Antelope
 				result.Owner = this;
 				foreach (DataGridViewRow row in ((DataGridView)this.Form.dataGrid).Rows)
 				{
-					object value = row.Cells[this.Form.gridColumnGap].Value;
+					object value = row.Cells[this.Form.optimizedSizeColumnIndex].Value;
 					DBNull dBNull = value as DBNull;
 					// Rows whose compressed-size cell still holds DBNull are left out of both
 					// totals, so rows not yet processed do not count.
@@ -67,8 +67,8 @@ namespace Antelope
 					{
 						// Both cells must hold boxed longs here; any other type throws on the
 						// cast. The Write* methods below store longs for this reason.
-						this.TotalAmount += (long)row.Cells[this.Form.borderWidth].Value;
-						this.PaidAmount += (long)value;
+						this.TotalAmount += (long)row.Cells[this.Form.originalSizeColumnIndex].Value;
+						this.OptimizedAmount += (long)value;
 					}
 				}
 				// With nothing counted, the ratio above would be NaN, so the pie fades out and
@@ -78,7 +78,7 @@ namespace Antelope
 					this.Form.pieGraph.Fadeout(ConstantProvider.si(23), new Action(this.ResetPieGraph));
 					return;
 				}
-				result.Balance = this.TotalAmount - this.PaidAmount;
+				result.Balance = this.TotalAmount - this.OptimizedAmount;
 				// Balance is a double, so this is floating-point division, not integer division.
 				// Ratio is taken before Balance is rescaled below, so it always uses the unscaled
 				// difference. Example: Total 1000 and Paid 750 give Balance 250 and 0.25 times
@@ -111,7 +111,7 @@ namespace Antelope
 				this.Form.pieGraph.AlertColor = Color.Red;
 				this.Form.pieGraph.AnimatePie(ConstantProvider.si(36), null);
 				this.Form.ShowStatus("");
-				this.Form.ShowError(Message.MessageText04());
+				this.Form.ShowHeaderText(Message.MessageText04());
 			}
 
 			internal sealed class PieResultUpdater
@@ -129,7 +129,7 @@ namespace Antelope
 					this.Owner.Form.pieGraph.Maximum = (int)this.Owner.TotalAmount;
 					this.Owner.Form.pieGraph.PieForeColor = this.Owner.Form.highlightColor;
 					this.Owner.Form.pieGraph.AlertColor = this.Owner.Form.highlightColor;
-					this.Owner.Form.pieGraph.AnimatePie((int)this.Owner.PaidAmount, null);
+					this.Owner.Form.pieGraph.AnimatePie((int)this.Owner.OptimizedAmount, null);
 					VXNAsync.Invoker((Control)this.Owner.Form, new Action(this.ShowSummary));
 				}
 
@@ -139,14 +139,14 @@ namespace Antelope
 					// Balance has already been scaled, and Label carries the matching prefix.
 					string[] obj = new string[5]
 					{
-						this.Owner.Form.errorText,
+						this.Owner.Form.summaryText,
 						ResourceLoader.GetCachedValue(25951),
 						this.Balance.ToString(ResourceLoader.GetCachedValue(25945)),
 						ResourceLoader.GetCachedValue(25951),
 						this.Label
 					};
 					antelopeForm.ShowStatus(string.Concat(obj));
-					this.Owner.Form.ShowError(this.Owner.Form.subtitleText + ResourceLoader.GetCachedValue(25951) + this.Ratio.ToString(ResourceLoader.GetCachedValue(25930)) + ResourceLoader.GetCachedValue(31567));
+					this.Owner.Form.ShowHeaderText(this.Owner.Form.subtitleText + ResourceLoader.GetCachedValue(25951) + this.Ratio.ToString(ResourceLoader.GetCachedValue(25930)) + ResourceLoader.GetCachedValue(31567));
 				}
 			}
 		}
@@ -161,8 +161,8 @@ namespace Antelope
 
 			public void ApplyProcessedStyle()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.Item.item.Size].Value = Message.MessageText24();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.Item.item.Size].Style = this.Form.headerCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.Item.item.RowIndex].Value = Message.MessageText24();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.Item.item.RowIndex].Style = this.Form.processingCellStyle;
 				// Restores the scroll position captured earlier. Zero or negative leaves the grid
 				// where it is.
 				if (this.FirstVisibleIndex > 0)
@@ -178,58 +178,58 @@ namespace Antelope
 
 			public AntelopeForm Form;
 
-			public void WriteOkCell()
+			public void WriteCancelledCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText18();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteErrorCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText21();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
-			public void WriteCombinedTotalA()
+			public void WriteFirstStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
 			}
 
-			public void WriteCombinedTotalB()
+			public void WriteSecondStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
 			}
 
-			public void WriteTotal()
+			public void WriteOptimizingCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
 			}
 
 			public void WriteWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 		}
 
-		private sealed class OptimizationState
+		private sealed class PngState
 		{
 			public ProgressContext Owner;
 
-			public long BaseAmount;
+			public long LowAmount;
 
-			public long TotalAmount;
+			public long HighAmount;
 
 			/// <summary>
-			/// This must use the same columns that CalculateTotals reads: borderWidth for the
-			/// original size, gridColumnGap for the compressed size, sidebarWidth for the
-			/// difference.
+			/// This must use the same columns that CalculateTotals reads: originalSizeColumnIndex
+			/// for the original size, optimizedSizeColumnIndex for the compressed size,
+			/// savedSizeColumnIndex for the difference.
 			/// </summary>
-			public void WriteAmounts()
+			public void WriteSizeCells()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.borderWidth, this.Owner.RowIndex].Value = this.TotalAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.gridColumnGap, this.Owner.RowIndex].Value = this.BaseAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.sidebarWidth, this.Owner.RowIndex].Value = this.TotalAmount - this.BaseAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
 			}
 		}
 
@@ -239,49 +239,49 @@ namespace Antelope
 
 			public AntelopeForm Form;
 
-			public void WriteOkCell()
+			public void WriteCancelledCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText18();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteErrorCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText21();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
-			public void WriteCombinedTotalA()
+			public void WriteFirstStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
 			}
 
-			public void WriteCombinedTotalB()
+			public void WriteSecondStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
 			}
 
-			public void WriteTotal()
+			public void WriteOptimizingCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
 			}
 
 			public void WriteSkippedCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText16();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText16();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
 			public void WriteDuplicateWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 		}
 
@@ -299,19 +299,19 @@ namespace Antelope
 			/// </summary>
 			public void WritePercentCell()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.rowIndex, this.Owner.RowIndex].Value = ((ConstantProvider.vy(0) - (float)this.LowAmount / (float)this.HighAmount) * ConstantProvider.vy(1)).ToString(ResourceLoader.GetCachedValue(31524)) + ResourceLoader.GetCachedValue(31535);
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.rowIndex, this.Owner.RowIndex].Style = this.Owner.Form.selectedCellStyle;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.resultColumnIndex, this.Owner.RowIndex].Value = ((ConstantProvider.vy(0) - (float)this.LowAmount / (float)this.HighAmount) * ConstantProvider.vy(1)).ToString(ResourceLoader.GetCachedValue(31524)) + ResourceLoader.GetCachedValue(31535);
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.resultColumnIndex, this.Owner.RowIndex].Style = this.Owner.Form.optimizedCellStyle;
 			}
 
 			/// <summary>
-			/// The column layout is the same as in OptimizationState.WriteAmounts; the totals rely
+			/// The column layout is the same as in PngState.WriteSizeCells; the totals rely
 			/// on it.
 			/// </summary>
-			public void WriteAmountRange()
+			public void WriteSizeCells()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.borderWidth, this.Owner.RowIndex].Value = this.HighAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.gridColumnGap, this.Owner.RowIndex].Value = this.LowAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.sidebarWidth, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
 			}
 		}
 
@@ -321,27 +321,27 @@ namespace Antelope
 
 			public AntelopeForm Form;
 
-			public void WriteOkCell()
+			public void WriteCancelledCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText18();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteErrorCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText21();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
-			public void WriteTotal()
+			public void WriteOptimizingCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText19();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
 			}
 
 			public void WriteWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.rowIndex, this.RowIndex].Style = this.Form.alternateCellStyle;
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 		}
 
@@ -354,14 +354,26 @@ namespace Antelope
 			public long HighAmount;
 
 			/// <summary>
-			/// The column layout is the same as in OptimizationState.WriteAmounts; the totals rely
+			/// The column layout is the same as in PngState.WriteSizeCells; the totals rely
 			/// on it.
 			/// </summary>
-			public void WriteRangeCells()
+			public void WriteSizeCells()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.borderWidth, this.Owner.RowIndex].Value = this.HighAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.gridColumnGap, this.Owner.RowIndex].Value = this.LowAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.sidebarWidth, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
+				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+			}
+		}
+
+		private sealed class StatusTextSetter
+		{
+			public AntelopeForm Form;
+
+			public string Text;
+
+			public void ApplyStatusText()
+			{
+				this.Form.statusCountLabel.Text = this.Text;
 			}
 		}
 
@@ -373,18 +385,6 @@ namespace Antelope
 
 			public void ApplyHeaderText()
 			{
-				this.Form.statusCountLabel.Text = this.Text;
-			}
-		}
-
-		private sealed class ErrorContext
-		{
-			public AntelopeForm Form;
-
-			public string Text;
-
-			public void ApplyTitleText()
-			{
 				((Control)this.Form.countLabel).Text = this.Text;
 			}
 		}
@@ -393,44 +393,44 @@ namespace Antelope
 		{
 			internal sealed class GridPopulator
 			{
-				public RowLoader Form;
+				public RowLoader Loader;
 
 				public List<object[]> Rows;
 
 				/// <summary>
 				/// Layout is suspended so the bulk add does not relayout the grid once per row.
-				/// Rows are then sorted ascending on the progressBarPadding column.
+				/// Rows are then sorted ascending on the fileNameColumnIndex column.
 				/// </summary>
 				public void PopulateAndSortGrid()
 				{
-					((Control)this.Form.Form.dataGrid).SuspendLayout();
+					((Control)this.Loader.Form.dataGrid).SuspendLayout();
 					foreach (object[] current in this.Rows)
 					{
 						// Each array must follow itemsTable's column order.
-						this.Form.Form.itemsTable.Rows.Add(current);
+						this.Loader.Form.itemsTable.Rows.Add(current);
 					}
-					((DataGridView)this.Form.Form.dataGrid).Sort(((DataGridView)this.Form.Form.dataGrid).Columns[this.Form.Form.progressBarPadding], ListSortDirection.Ascending);
-					((Control)this.Form.Form.dataGrid).ResumeLayout();
+					((DataGridView)this.Loader.Form.dataGrid).Sort(((DataGridView)this.Loader.Form.dataGrid).Columns[this.Loader.Form.fileNameColumnIndex], ListSortDirection.Ascending);
+					((Control)this.Loader.Form.dataGrid).ResumeLayout();
 					// The buttons are enabled only when rows exist. Otherwise the chart panel is
 					// shown with the empty-list text.
-					if (((DataGridView)this.Form.Form.dataGrid).Rows.Count > 0)
+					if (((DataGridView)this.Loader.Form.dataGrid).Rows.Count > 0)
 					{
-						this.Form.Form.refreshButton.EnabledButton = true;
-						this.Form.Form.clearButton.EnabledButton = true;
-						this.Form.Form.ShowError(string.Concat(((DataGridView)this.Form.Form.dataGrid).RowCount, ResourceLoader.GetCachedValue(25951), Message.MessageText14()));
+						this.Loader.Form.optimizeButton.EnabledButton = true;
+						this.Loader.Form.clearButton.EnabledButton = true;
+						this.Loader.Form.ShowHeaderText(string.Concat(((DataGridView)this.Loader.Form.dataGrid).RowCount, ResourceLoader.GetCachedValue(25951), Message.MessageText14()));
 					}
 					else
 					{
-						((Control)this.Form.Form.chartPanel).Visible = true;
-						this.Form.Form.ShowError(this.Form.Form.emptyListText);
+						((Control)this.Loader.Form.emptyListPanel).Visible = true;
+						this.Loader.Form.ShowHeaderText(this.Loader.Form.emptyListText);
 					}
-					this.Form.Form.pieGraph.LoadingAnimationAbort();
+					this.Loader.Form.pieGraph.LoadingAnimationAbort();
 				}
 			}
 
 			public AntelopeForm Form;
 
-			public string[] Rows;
+			public string[] Paths;
 
 			/// <summary>
 			/// The loading animation is started before any path is read. PopulateAndSortGrid stops
@@ -439,29 +439,29 @@ namespace Antelope
 			public void LoadRows()
 			{
 				GridPopulator populator = new GridPopulator();
-				populator.Form = this;
-				VXNAsync.Invoker((Control)this.Form, new Action(this.RefreshGridState));
+				populator.Loader = this;
+				VXNAsync.Invoker((Control)this.Form, new Action(this.StartLoading));
 				populator.Rows = new List<object[]>();
-				string[] paths = this.Rows;
+				string[] paths = this.Paths;
 				for (int i = 0; i < paths.Length; i++)
 				{
-					// lw appends to the shared list through ref. The grid itself is only touched
-					// later, in one invoked call.
-					this.Form.lw(paths[i], ref populator.Rows);
+					// CollectRows appends to the shared list through ref. The grid itself is only
+					// touched later, in one invoked call.
+					this.Form.CollectRows(paths[i], ref populator.Rows);
 				}
 				VXNAsync.Invoker((Control)this.Form, new Action(populator.PopulateAndSortGrid));
 			}
 
-			private void RefreshGridState()
+			private void StartLoading()
 			{
-				this.Form.ShowError(this.Form.statusText);
+				this.Form.ShowHeaderText(this.Form.statusText);
 				this.Form.pieGraph.LoadingAnimationStart();
 				this.Form.pieGraph.AlertColor = this.Form.accentColor;
 				this.Form.pieGraph.PieForeColor = this.Form.accentColor;
 			}
 		}
 
-		private sealed class FormControls
+		private sealed class AnimationCallbacks
 		{
 			public AntelopeForm Form;
 
@@ -474,17 +474,17 @@ namespace Antelope
 			{
 				public EasingAnimationRunner Owner;
 
-				public FormControls Holder;
+				public AnimationCallbacks Callbacks;
 
 				public int Offset;
 
 				public void MovePanel()
 				{
-					((Control)this.Holder.Form.previewPanel).Location = new Point(-this.Offset, 0);
+					((Control)this.Callbacks.Form.previewPanel).Location = new Point(-this.Offset, 0);
 				}
 			}
 
-			public FormControls Callbacks;
+			public AnimationCallbacks Callbacks;
 
 			public int Target;
 
@@ -495,7 +495,7 @@ namespace Antelope
 			{
 				PanelLocationMover mover = new PanelLocationMover();
 				mover.Owner = this;
-				mover.Holder = this.Callbacks;
+				mover.Callbacks = this.Callbacks;
 				mover.Offset = 0;
 				Action move = null;
 				// The loop ends only when the easing step reaches Target. A Target of zero or less
@@ -514,7 +514,7 @@ namespace Antelope
 					Thread.Sleep(1);
 					mover.Offset = VXNEasingController.EasingOutController(mover.Offset, this.Target, 4);
 				}
-				VXNAsync.Invoker((Control)this.Callbacks.Form, new Action(this.ShowPanel));
+				VXNAsync.Invoker((Control)this.Callbacks.Form, new Action(this.HidePanel));
 				// OnComplete runs on the calling thread after the hide has been handed to
 				// VXNAsync.Invoker.
 				if (this.Callbacks.OnComplete != null)
@@ -523,7 +523,7 @@ namespace Antelope
 				}
 			}
 
-			private void ShowPanel()
+			private void HidePanel()
 			{
 				((Control)this.Callbacks.Form.previewPanel).Visible = false;
 			}
@@ -531,14 +531,14 @@ namespace Antelope
 
 		private sealed partial class AnimationRequest
 		{
-			public FormControls Callbacks;
+			public AnimationCallbacks Callbacks;
 
 			public int StartX;
 		}
 
 		private sealed partial class CellStyleContext
 		{
-			public AntelopeForm oj;
+			public AntelopeForm Form;
 		}
 
 		private sealed class RowChangeHandler
@@ -558,7 +558,7 @@ namespace Antelope
 			{
 				try
 				{
-					using (MemoryStream stream = new MemoryStream(File.ReadAllBytes((string)this.Args.Row[this.Form.columnMargin])))
+					using (MemoryStream stream = new MemoryStream(File.ReadAllBytes((string)this.Args.Row[this.Form.filePathColumnIndex])))
 					using (Image image = Image.FromStream(stream))
 					{
 						float scale = Math.Min((float)this.Form.dataGrid.RowTemplate.Height / image.Width, (float)this.Form.dataGrid.RowTemplate.Height / image.Height);

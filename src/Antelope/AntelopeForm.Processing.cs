@@ -27,15 +27,15 @@ namespace Antelope {
         /// </summary>
         /// <param name="args">処理プロセスに必要なパラメータ</param>
         void ProcessPng(ConversionRequest args) {
-            // args.Size is used as the grid row index for every cell this file writes.
+            // args.RowIndex is used as the grid row index for every cell this file writes.
             var context = new ProgressContext();
             context.Form = this;
-            context.RowIndex = args.Size;
-            var fileName = args.Name;
+            context.RowIndex = args.RowIndex;
+            var fileName = args.FilePath;
             // A cancelled run still marks its row and returns before any file is copied or temp
             // path is created.
             if (cancelRequested) {
-                VXNAsync.Invoker(this, context.WriteOkCell);
+                VXNAsync.Invoker(this, context.WriteCancelledCell);
                 return;
             }
             if (File.Exists(fileName) == false) {
@@ -49,68 +49,68 @@ namespace Antelope {
 
             try {
                 try {
-                    var state = new OptimizationState();
+                    var state = new PngState();
                     state.Owner = context;
-                    state.BaseAmount = 0;
+                    state.LowAmount = 0;
                     AntelopeResult result = null;
-                    state.TotalAmount = new FileInfo(fileName).Length;
+                    state.HighAmount = new FileInfo(fileName).Length;
 
                     File.Copy(fileName, tempfile, true);
-                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(tempfile, false, isThumbnailMode, false);
+                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(tempfile, false, removeColorProfileForPng, false);
                     // The backup holds the metadata-stripped copy taken before recompression, so
                     // the NothingOptimized branch can write that copy even if a later step changed
                     // the temp file.
                     File.Copy(tempfile, backupfile, true);
 
-                    if (isRefreshing) {
-                        VXNAsync.Invoker(this, context.WriteCombinedTotalA);
+                    if (lossyPng) {
+                        VXNAsync.Invoker(this, context.WriteFirstStepCell);
                         // The second pass runs only when this first step updated the file or found
                         // nothing to improve, so a failed conversion goes straight to the default
                         // branch with the temp file unused.
-                        result = VXNAntelopeService.ConvertPNG(tempfile, imageOptions.FirstValue(), imageOptions.SecondValue(), imageOptions.ThirdValue(), false, state.TotalAmount);
+                        result = VXNAntelopeService.ConvertPNG(tempfile, imageOptions.FirstValue(), imageOptions.SecondValue(), imageOptions.ThirdValue(), false, state.HighAmount);
 
                         if (result.Status == ProcessStatus.AfterFileUpdated || result.Status == ProcessStatus.NothingOptimized) {
-                            VXNAsync.Invoker(this, context.WriteCombinedTotalB);
-                            result = VXNAntelopeService.OptimizePNG(tempfile, imageOptions.FourthValue(), aggressiveOptimization, false, state.TotalAmount);
+                            VXNAsync.Invoker(this, context.WriteSecondStepCell);
+                            result = VXNAntelopeService.OptimizePNG(tempfile, imageOptions.FourthValue(), interlaced, false, state.HighAmount);
                         }
                     } else {
-                        VXNAsync.Invoker(this, context.WriteTotal);
-                        result = VXNAntelopeService.OptimizePNG(tempfile, imageOptions.FourthValue(), aggressiveOptimization, false, state.TotalAmount);
+                        VXNAsync.Invoker(this, context.WriteOptimizingCell);
+                        result = VXNAntelopeService.OptimizePNG(tempfile, imageOptions.FourthValue(), interlaced, false, state.HighAmount);
                     }
 
                     switch (result.Status) {
                         case ProcessStatus.AfterFileUpdated:
-                            state.BaseAmount = result.AfterFileSize;
+                            state.LowAmount = result.AfterFileSize;
                             // Saving is one minus the after/before ratio, e.g. 200000 bytes shrunk
                             // to 150000 shows "25.0" followed by the suffix resource. The division
                             // is in float, so a zero-length source does not throw here.
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[rowIndex, context.RowIndex].Value = $"{((1.0f - (float)state.BaseAmount / (float)state.TotalAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
-                                dataGrid[rowIndex, context.RowIndex].Style = selectedCellStyle;
+                                dataGrid[resultColumnIndex, context.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
+                                dataGrid[resultColumnIndex, context.RowIndex].Style = optimizedCellStyle;
                             });
-                            File.Copy(tempfile, args.Label, true);
+                            File.Copy(tempfile, args.Destination, true);
                             break;
                         case ProcessStatus.NothingOptimized:
-                            state.BaseAmount = state.TotalAmount;
+                            state.LowAmount = state.HighAmount;
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[rowIndex, context.RowIndex].Value = Message.MessageText16();
-                                dataGrid[rowIndex, context.RowIndex].Style = doneCellStyle;
+                                dataGrid[resultColumnIndex, context.RowIndex].Value = Message.MessageText16();
+                                dataGrid[resultColumnIndex, context.RowIndex].Style = doneCellStyle;
                             });
                             // Nothing was gained by recompression, so the destination receives the
                             // stripped backup instead of the temp file.
-                            File.Copy(backupfile, args.Label, true);
+                            File.Copy(backupfile, args.Destination, true);
                             break;
                         // Any other status leaves the destination untouched and only records the
                         // original size as the result.
                         default:
-                            state.BaseAmount = state.TotalAmount;
+                            state.LowAmount = state.HighAmount;
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[rowIndex, context.RowIndex].Value = Message.MessageText17();
-                                dataGrid[rowIndex, context.RowIndex].Style = alternateCellStyle;
+                                dataGrid[resultColumnIndex, context.RowIndex].Value = Message.MessageText17();
+                                dataGrid[resultColumnIndex, context.RowIndex].Style = errorCellStyle;
                             });
                             break;
                     }
-                    VXNAsync.Invoker(this, state.WriteAmounts);
+                    VXNAsync.Invoker(this, state.WriteSizeCells);
                 } catch (Exception) {
                     VXNAsync.Invoker(this, context.WriteWarningCell);
                 }
@@ -129,10 +129,10 @@ namespace Antelope {
         void ProcessJpeg(ConversionRequest args) {
             var job = new JpegJob();
             job.Form = this;
-            job.RowIndex = args.Size;
-            var fileName = args.Name;
+            job.RowIndex = args.RowIndex;
+            var fileName = args.FilePath;
             if (cancelRequested) {
-                VXNAsync.Invoker(this, job.WriteOkCell);
+                VXNAsync.Invoker(this, job.WriteCancelledCell);
                 return;
             }
             if (File.Exists(fileName) == false) {
@@ -152,44 +152,44 @@ namespace Antelope {
                     state.HighAmount = new FileInfo(fileName).Length;
 
                     File.Copy(fileName, tempfile, true);
-                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(tempfile, isBusy, isDirty, isBusy);
+                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(tempfile, removeExif, removeColorProfile, removeExif);
                     // As with PNG, the backup is the stripped copy taken before any recompression
                     // step.
                     File.Copy(tempfile, backupfile, true);
 
-                    if (isSortedAscending) {
-                        VXNAsync.Invoker(this, job.WriteCombinedTotalA);
-                        result = VXNAntelopeService.ConvertJPEG(tempfile, imageOptions.FifthValue(), isTaskProgressActive, false, true, state.HighAmount);
+                    if (lossyJpeg) {
+                        VXNAsync.Invoker(this, job.WriteFirstStepCell);
+                        result = VXNAntelopeService.ConvertJPEG(tempfile, imageOptions.FifthValue(), autoProgressive, false, true, state.HighAmount);
                         // OptimizeJPEG only runs after ConvertJPEG updated the file or found
                         // nothing to improve.
                         if ((result.Status == ProcessStatus.AfterFileUpdated) || (result.Status == ProcessStatus.NothingOptimized)) {
-                            VXNAsync.Invoker(this, job.WriteCombinedTotalB);
-                            result = VXNAntelopeService.OptimizeJPEG(tempfile, isTaskProgressActive, false, true, state.HighAmount);
+                            VXNAsync.Invoker(this, job.WriteSecondStepCell);
+                            result = VXNAntelopeService.OptimizeJPEG(tempfile, autoProgressive, false, true, state.HighAmount);
                         }
                     } else {
-                        VXNAsync.Invoker(this, job.WriteTotal);
-                        result = VXNAntelopeService.OptimizeJPEG(tempfile, isTaskProgressActive, false, true, state.HighAmount);
+                        VXNAsync.Invoker(this, job.WriteOptimizingCell);
+                        result = VXNAntelopeService.OptimizeJPEG(tempfile, autoProgressive, false, true, state.HighAmount);
                     }
 
                     switch (result.Status) {
                         case ProcessStatus.AfterFileUpdated:
                             state.LowAmount = result.AfterFileSize;
                             VXNAsync.Invoker(this, state.WritePercentCell);
-                            File.Copy(tempfile, args.Label, true);
+                            File.Copy(tempfile, args.Destination, true);
                             break;
                         case ProcessStatus.NothingOptimized:
                             state.LowAmount = state.HighAmount;
                             VXNAsync.Invoker(this, job.WriteSkippedCell);
                             // Nothing was gained, so the stripped backup is written to the
                             // destination.
-                            File.Copy(backupfile, args.Label, true);
+                            File.Copy(backupfile, args.Destination, true);
                             break;
                         default:
                             state.LowAmount = state.HighAmount;
                             VXNAsync.Invoker(this, job.WriteWarningCell);
                             break;
                     }
-                    VXNAsync.Invoker(this, state.WriteAmountRange);
+                    VXNAsync.Invoker(this, state.WriteSizeCells);
                 } catch (Exception) {
                     VXNAsync.Invoker(this, job.WriteDuplicateWarningCell);
                 }
@@ -205,11 +205,11 @@ namespace Antelope {
         /// <param name="args">処理プロセスに必要なパラメータ</param>
         void ProcessGif(ConversionRequest args) {
             var job = new GifJob();
-            job.RowIndex = args.Size;
+            job.RowIndex = args.RowIndex;
             job.Form = this;
-            var fileName = args.Name;
+            var fileName = args.FilePath;
             if (cancelRequested) {
-                VXNAsync.Invoker(this, job.WriteOkCell);
+                VXNAsync.Invoker(this, job.WriteCancelledCell);
                 return;
             }
             if (File.Exists(fileName) == false) {
@@ -229,43 +229,43 @@ namespace Antelope {
                     // GIF files skip metadata removal, so no backup copy is kept.
                     File.Copy(fileName, tempfile, true);
 
-                    VXNAsync.Invoker(this, job.WriteTotal);
+                    VXNAsync.Invoker(this, job.WriteOptimizingCell);
 
                     // The two OptimizeGIF overloads differ in whether a color method and an extra
                     // option are passed.
-                    if (isSearchActive)
-                        result = VXNAntelopeService.OptimizeGIF(tempfile, imageOptions.SeventhValue(), aggressiveOptimization, VXNAntelopeService.ColorMethod.Diversity, imageOptions.SixthValue(), false, state.HighAmount);
+                    if (lossyGif)
+                        result = VXNAntelopeService.OptimizeGIF(tempfile, imageOptions.SeventhValue(), interlaced, VXNAntelopeService.ColorMethod.Diversity, imageOptions.SixthValue(), false, state.HighAmount);
                     else
-                        result = VXNAntelopeService.OptimizeGIF(tempfile, imageOptions.SeventhValue(), isClosing, false, state.HighAmount);
+                        result = VXNAntelopeService.OptimizeGIF(tempfile, imageOptions.SeventhValue(), interlacedGif, false, state.HighAmount);
 
                     switch (result.Status) {
                         case ProcessStatus.AfterFileUpdated:
                             state.LowAmount = result.AfterFileSize;
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[rowIndex, job.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
-                                dataGrid[rowIndex, job.RowIndex].Style = selectedCellStyle;
+                                dataGrid[resultColumnIndex, job.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
+                                dataGrid[resultColumnIndex, job.RowIndex].Style = optimizedCellStyle;
                             });
-                            File.Copy(tempfile, args.Label, true);
+                            File.Copy(tempfile, args.Destination, true);
                             break;
                         case ProcessStatus.NothingOptimized:
                             state.LowAmount = state.HighAmount;
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[rowIndex, job.RowIndex].Value = Message.MessageText16();
-                                dataGrid[rowIndex, job.RowIndex].Style = doneCellStyle;
+                                dataGrid[resultColumnIndex, job.RowIndex].Value = Message.MessageText16();
+                                dataGrid[resultColumnIndex, job.RowIndex].Style = doneCellStyle;
                             });
                             // With no backup, the unchanged source file itself is copied to the
                             // destination.
-                            File.Copy(fileName, args.Label, true);
+                            File.Copy(fileName, args.Destination, true);
                             break;
                         default:
                             state.LowAmount = state.HighAmount;
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[rowIndex, job.RowIndex].Value = Message.MessageText17();
-                                dataGrid[rowIndex, job.RowIndex].Style = alternateCellStyle;
+                                dataGrid[resultColumnIndex, job.RowIndex].Value = Message.MessageText17();
+                                dataGrid[resultColumnIndex, job.RowIndex].Style = errorCellStyle;
                             });
                             break;
                     }
-                    VXNAsync.Invoker(this, state.WriteRangeCells);
+                    VXNAsync.Invoker(this, state.WriteSizeCells);
                 } catch (Exception) {
                     VXNAsync.Invoker(this, job.WriteWarningCell);
                 }
@@ -278,20 +278,20 @@ namespace Antelope {
         /// Marshals the header text update onto the form through VXNAsync.Invoker.
         /// </summary>
         private void ShowStatus(string text) {
-            var setter = new HeaderTextSetter();
+            var setter = new StatusTextSetter();
             setter.Form = this;
             setter.Text = text;
-            VXNAsync.Invoker(this, setter.ApplyHeaderText);
+            VXNAsync.Invoker(this, setter.ApplyStatusText);
         }
 
         /// <summary>
         /// Marshals the title text update onto the form through VXNAsync.Invoker.
         /// </summary>
-        private void ShowError(string text) {
-            var context = new ErrorContext();
+        private void ShowHeaderText(string text) {
+            var context = new HeaderTextSetter();
             context.Form = this;
             context.Text = text;
-            VXNAsync.Invoker(this, context.ApplyTitleText);
+            VXNAsync.Invoker(this, context.ApplyHeaderText);
         }
 
 
@@ -301,15 +301,15 @@ namespace Antelope {
        /// DGVに処理を登録
        /// </summary>
        /// <param name="files"></param>
-        private void LoadThumbnails(string[] files) {
+        private void LoadFiles(string[] files) {
             var loader = new RowLoader();
             loader.Form = this;
-            loader.Rows = files;
+            loader.Paths = files;
             // The handler is removed before it may be added again, so repeated loads never attach
             // it more than once.
             itemsTable.RowChanged -= new DataRowChangeEventHandler(OnItemRowChanged);
 
-            chartPanel.Visible = false;
+            emptyListPanel.Visible = false;
             // Row change notifications are handled only while thumbnails are enabled in the
             // configuration.
             if (Config.Instance.ShowThumbNail == true)
@@ -324,10 +324,10 @@ namespace Antelope {
         /// images directly inside it, any other path adds nothing. Each row follows itemsTable's
         /// column order, the sizes of the result staying empty until the file is optimized.
         /// </summary>
-        private void lw(string path, ref List<object[]> rows) {
+        private void CollectRows(string path, ref List<object[]> rows) {
             if (Directory.Exists(path)) {
                 foreach (var file in Directory.GetFiles(path)) {
-                    lw(file, ref rows);
+                    CollectRows(file, ref rows);
                 }
                 return;
             }
@@ -336,15 +336,15 @@ namespace Antelope {
                 return;
             }
             var row = new object[itemsTable.Columns.Count];
-            row[reserveMargin] = true;
+            row[selectColumnIndex] = true;
             row[thumbnailColumnIndex] = placeholderImage;
-            row[progressBarPadding] = Path.GetFileName(path);
-            row[columnMargin] = path;
-            row[sidebarWidth] = DBNull.Value;
-            row[gridColumnGap] = DBNull.Value;
-            row[borderWidth] = new FileInfo(path).Length;
-            row[rowIndex] = "";
-            row[labelPadding] = type;
+            row[fileNameColumnIndex] = Path.GetFileName(path);
+            row[filePathColumnIndex] = path;
+            row[savedSizeColumnIndex] = DBNull.Value;
+            row[optimizedSizeColumnIndex] = DBNull.Value;
+            row[originalSizeColumnIndex] = new FileInfo(path).Length;
+            row[resultColumnIndex] = "";
+            row[typeColumnIndex] = type;
             rows.Add(row);
         }
 
@@ -370,48 +370,48 @@ namespace Antelope {
         private void StartProcessing() {
             cancelRequested = false;
             var config = Config.Instance;
-            isBusy = config.RemoveExif;
-            isDirty = config.RemoveColorProfile;
-            isThumbnailMode = config.RemoveColorProfileForPNG;
-            isTaskProgressActive = config.AutoProgressive;
-            isSortedAscending = config.EnableLossyModeForJPEG;
-            isRefreshing = config.EnableLossyModeForPNG;
-            isSearchActive = config.EnableLossyModeForGIF;
-            isClosing = config.InterlacedForGif;
-            aggressiveOptimization = config.Interlaced;
+            removeExif = config.RemoveExif;
+            removeColorProfile = config.RemoveColorProfile;
+            removeColorProfileForPng = config.RemoveColorProfileForPNG;
+            autoProgressive = config.AutoProgressive;
+            lossyJpeg = config.EnableLossyModeForJPEG;
+            lossyPng = config.EnableLossyModeForPNG;
+            lossyGif = config.EnableLossyModeForGIF;
+            interlacedGif = config.InterlacedForGif;
+            interlaced = config.Interlaced;
             imageOptions = ParameterFactory.CreateParameters(config.OptimizationFactor);
 
             var context = new CellStyleContext();
-            context.oj = this;
+            context.Form = this;
             var requests = new List<ConversionRequest>();
             foreach (DataGridViewRow row in dataGrid.Rows) {
                 var styler = new CellStyleContext.RowCellStyler();
                 styler.Scope = context;
                 styler.Row = row;
                 // Checked rows wait in the queue; the others are left out of this run.
-                if (true.Equals(row.Cells[reserveMargin].Value)) {
+                if (true.Equals(row.Cells[selectColumnIndex].Value)) {
                     styler.ApplyPendingStyle();
                     var request = new ConversionRequest();
-                    request.Name = (string)row.Cells[columnMargin].Value;
-                    request.Size = row.Index;
-                    request.Label = DestinationOf(request.Name);
+                    request.FilePath = (string)row.Cells[filePathColumnIndex].Value;
+                    request.RowIndex = row.Index;
+                    request.Destination = DestinationOf(request.FilePath);
                     requests.Add(request);
                 } else {
-                    styler.ApplyDoneStyle();
+                    styler.ApplySkippedStyle();
                 }
             }
 
-            refreshButton.ToggleSecondaryImage = true;
+            optimizeButton.ToggleSecondaryImage = true;
             clearButton.EnabledButton = false;
             processedCount = 0;
             requestCount = requests.Count;
             firstVisibleRowIndex = dataGrid.FirstDisplayedScrollingRowIndex;
             SetTaskProgressState(TaskbarProgressBarState.Normal);
             SetTaskProgressValue(0, requestCount);
-            thumbnailProcessor = new VXNParallelProcessor<ConversionRequest>(requests, Environment.ProcessorCount);
-            thumbnailProcessor.Processing += OnRequestProcessing;
-            thumbnailProcessor.Completed += OnProcessingCompleted;
-            thumbnailProcessor.Start();
+            processor = new VXNParallelProcessor<ConversionRequest>(requests, Environment.ProcessorCount);
+            processor.Processing += OnRequestProcessing;
+            processor.Completed += OnProcessingCompleted;
+            processor.Start();
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace Antelope {
             updater.Item = e;
             updater.FirstVisibleIndex = firstVisibleRowIndex;
             VXNAsync.Invoker(this, updater.ApplyProcessedStyle);
-            switch (Path.GetExtension(e.item.Name).ToUpperInvariant()) {
+            switch (Path.GetExtension(e.item.FilePath).ToUpperInvariant()) {
                 case ".PNG":
                     ProcessPng(e.item);
                     break;
@@ -464,11 +464,11 @@ namespace Antelope {
         private void FinishProcessing() {
             if (cancelRequested) {
                 foreach (DataGridViewRow row in dataGrid.Rows) {
-                    if (Message.MessageText08().Equals(row.Cells[rowIndex].Value)) {
+                    if (Message.MessageText08().Equals(row.Cells[resultColumnIndex].Value)) {
                         var context = new ProgressContext();
                         context.Form = this;
                         context.RowIndex = row.Index;
-                        context.WriteOkCell();
+                        context.WriteCancelledCell();
                     }
                 }
             }
@@ -476,9 +476,9 @@ namespace Antelope {
             totals.Form = this;
             totals.CalculateTotals();
             SetTaskProgressState(TaskbarProgressBarState.NoProgress);
-            refreshButton.ToggleSecondaryImage = false;
+            optimizeButton.ToggleSecondaryImage = false;
             clearButton.EnabledButton = true;
-            thumbnailProcessor = null;
+            processor = null;
         }
 
         #endregion

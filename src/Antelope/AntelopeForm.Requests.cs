@@ -21,10 +21,10 @@ namespace Antelope
     {
         private struct ConversionRequest
         {
-            public string Name;
-            public int Size;
+            public string FilePath;
+            public int RowIndex;
             public bool IsDirectory;
-            public string Label;
+            public string Destination;
         };
 
         private sealed partial class AnimationRequest
@@ -38,7 +38,7 @@ namespace Antelope
                 int num = this.StartX + ConstantProvider.si(0);
                 SlideFrame frame = new SlideFrame();
                 frame.Owner = this;
-                frame.TargetControls = this.Callbacks;
+                frame.Callbacks = this.Callbacks;
                 frame.Progress = ConstantProvider.si(1);
                 Action step = null;
                 // The loop exits only once the eased value reaches num, so an easing step that
@@ -73,14 +73,14 @@ namespace Antelope
             internal sealed class SlideFrame
             {
                 public AnimationRequest Owner;
-                public FormControls TargetControls;
+                public AnimationCallbacks Callbacks;
                 public int Progress;
 
                 public void UpdateLocation()
                 {
                     // X is Progress minus StartX: with StartX 300 and Progress 120 the panel sits
                     // at -180.
-                    this.TargetControls.Form.previewPanel.Location = new Point(-this.Owner.StartX + this.Progress, ConstantProvider.si(1));
+                    this.Callbacks.Form.previewPanel.Location = new Point(-this.Owner.StartX + this.Progress, ConstantProvider.si(1));
                 }
             }
         }
@@ -102,9 +102,9 @@ namespace Antelope
             {
                 this.Owner.imageViewer.Image = null;
                 this.Owner.imageViewer.ImageLocation = this.FilePath;
-                Size imageSizeReadFromFile = VXNFramework.Graphic.VXNImageLoader.GetImageSizeReadFromFile(this.FilePath);
+                Size imageSize = VXNFramework.Graphic.VXNImageLoader.GetImageSizeReadFromFile(this.FilePath);
                 // Width fills the first format slot and height the second.
-                this.Owner.statusCountLabel.Text = string.Format(ResourceLoader.GetCachedValue(25956), imageSizeReadFromFile.Width, imageSizeReadFromFile.Height);
+                this.Owner.statusCountLabel.Text = string.Format(ResourceLoader.GetCachedValue(25956), imageSize.Width, imageSize.Height);
                 this.Owner.hintLabel.Text = Path.GetFileName(this.FilePath);
             }
         }

@@ -44,19 +44,19 @@ namespace Antelope
 
         #region Primary Setting
         private int pageSpacing = ConstantProvider.GetInt(6);
-        private int reserveMargin;
+        private int selectColumnIndex;
         /// <summary>
         /// Index of the grid column whose visibility follows Config.Instance.ShowThumbNail in
-        /// OnFormShown.
+        /// OnMainFormLoad.
         /// </summary>
         private int thumbnailColumnIndex = 1;
-        private int progressBarPadding = 2;
-        private int labelPadding = ConstantProvider.GetInt(8);
-        private int borderWidth = ConstantProvider.GetInt(6);
-        private int gridColumnGap = 5;
-        private int sidebarWidth = ConstantProvider.GetInt(13);
-        private int rowIndex = ConstantProvider.GetInt(14);
-        private int columnMargin = ConstantProvider.GetInt(3);
+        private int fileNameColumnIndex = 2;
+        private int typeColumnIndex = ConstantProvider.GetInt(8);
+        private int originalSizeColumnIndex = ConstantProvider.GetInt(6);
+        private int optimizedSizeColumnIndex = 5;
+        private int savedSizeColumnIndex = ConstantProvider.GetInt(13);
+        private int resultColumnIndex = ConstantProvider.GetInt(14);
+        private int filePathColumnIndex = ConstantProvider.GetInt(3);
         #endregion
 
         #region Taskbar Progress
@@ -77,7 +77,7 @@ namespace Antelope
         private string emptyListText = Properties.Message.MessageText03();
         private string loadingText = Properties.Message.MessageText02();
         private string noResultsText = Properties.Message.MessageText07();
-        private string errorText = Properties.Message.MessageText15();
+        private string summaryText = Properties.Message.MessageText15();
         #endregion
 
         #region Color property
@@ -95,10 +95,10 @@ namespace Antelope
         /// Cell-style
         /// </summary>
         private DataGridViewCellStyle defaultCellStyle;
-        private DataGridViewCellStyle headerCellStyle;
+        private DataGridViewCellStyle processingCellStyle;
         private DataGridViewCellStyle doneCellStyle;
-        private DataGridViewCellStyle alternateCellStyle;
-        private DataGridViewCellStyle selectedCellStyle;
+        private DataGridViewCellStyle errorCellStyle;
+        private DataGridViewCellStyle optimizedCellStyle;
         #endregion
 
         private string searchFilter = "";
@@ -108,19 +108,19 @@ namespace Antelope
         /// Shared Boolean value
         /// </summary>
         private bool isInitialized;
-        private bool isBusy;
-        private bool isDirty;
-        private bool isThumbnailMode;
-        private bool isTaskProgressActive;
-        private bool isSortedAscending;
-        private bool isRefreshing;
-        private bool isSearchActive;
-        private bool isClosing;
+        private bool removeExif;
+        private bool removeColorProfile;
+        private bool removeColorProfileForPng;
+        private bool autoProgressive;
+        private bool lossyJpeg;
+        private bool lossyPng;
+        private bool lossyGif;
+        private bool interlacedGif;
         #endregion
 
         private int pendingRowIndex;
         private int pageIndex;
-        private bool aggressiveOptimization;
+        private bool interlaced;
         private ParameterFactory.ParameterSet imageOptions = new ParameterFactory.ParameterSet();
 
         #region Storage of task data being executed
@@ -128,7 +128,7 @@ namespace Antelope
         /// <summary>
         /// Currently processing
         /// </summary>
-        private VXNParallelProcessor<ConversionRequest> thumbnailProcessor;
+        private VXNParallelProcessor<ConversionRequest> processor;
         #endregion
         #region for synchronization
         /// <summary>
@@ -158,23 +158,23 @@ namespace Antelope
         private ToolStripStatusLabel statusMessageLabel;
         private KryptonPanel gridPanel;
         private DataTable itemsTable;
-        private DataColumn pathColumn;
-        private DataColumn nameColumn;
-        private DataColumn sizeColumn;
+        private DataColumn fileNameDataColumn;
+        private DataColumn savedSizeDataColumn;
+        private DataColumn optimizedSizeDataColumn;
         private DataSet dataSet;
         private KryptonDataGridView dataGrid;
         private KryptonPanel headerPanel;
         private KryptonLabel titleLabel;
-        private KryptonPanel chartPanel;
+        private KryptonPanel emptyListPanel;
         private KryptonPanel mainPanel;
         private VXNSlideMenuPanel slideMenu;
         private VXNImageButton menuButton;
-        private DataColumn typeColumn;
-        private DataColumn dateColumn;
-        private DataColumn extensionColumn;
-        private DataColumn flagColumn;
+        private DataColumn filePathDataColumn;
+        private DataColumn originalSizeDataColumn;
+        private DataColumn resultDataColumn;
+        private DataColumn typeDataColumn;
         private VXBPieGraph pieGraph;
-        private VXNImageButton refreshButton;
+        private VXNImageButton optimizeButton;
         private VXNImageButton clearButton;
         private Panel toolbarPanel;
         private KryptonLabel countLabel;
@@ -186,28 +186,28 @@ namespace Antelope
         private VXNImageButton zoomOutButton;
         private Panel sidePanel;
         private KryptonLabel hintLabel;
-        private DataColumn idColumn;
+        private DataColumn thumbnailDataColumn;
         private DataGridViewImageColumn iconColumn;
         private DataGridViewImageColumn previewColumn;
         private DataGridViewImageColumn starColumn;
-        private DataColumn keyColumn;
+        private DataColumn selectDataColumn;
         private DataGridViewImageColumn openColumn;
         private DataGridViewImageColumn deleteColumn;
-        private VXNImageButton sortButton;
+        private VXNImageButton closePreviewButton;
         private VXNImageButton filterButton;
         private DataGridViewImageColumn linkColumn;
         private VXNImageButton closeButton;
         private OpenFileDialog openFileDialog;
         private DataGridViewImageColumn statusColumn;
         private DataGridViewCheckBoxColumn selectColumn;
-        private DataGridViewImageColumn actionColumn;
+        private DataGridViewImageColumn thumbnailColumn;
         private DataGridViewTextBoxColumn nameTextColumn;
         private DataGridViewTextBoxColumn pathTextColumn;
-        private DataGridViewTextBoxColumn sizeTextColumn;
-        private DataGridViewTextBoxColumn dateTextColumn;
+        private DataGridViewTextBoxColumn savedSizeTextColumn;
+        private DataGridViewTextBoxColumn optimizedSizeTextColumn;
+        private DataGridViewTextBoxColumn originalSizeTextColumn;
+        private DataGridViewTextBoxColumn resultTextColumn;
         private DataGridViewTextBoxColumn typeTextColumn;
-        private DataGridViewTextBoxColumn tagTextColumn;
-        private DataGridViewTextBoxColumn noteTextColumn;
 
         private static Action pendingAction;
 
@@ -254,32 +254,32 @@ namespace Antelope
             SuspendLayout();
 
             defaultCellStyle = new DataGridViewCellStyle();
-            selectedCellStyle = new DataGridViewCellStyle();
-            headerCellStyle = new DataGridViewCellStyle();
+            optimizedCellStyle = new DataGridViewCellStyle();
+            processingCellStyle = new DataGridViewCellStyle();
             doneCellStyle = new DataGridViewCellStyle();
-            alternateCellStyle = new DataGridViewCellStyle();
+            errorCellStyle = new DataGridViewCellStyle();
             // Turns off the palette's border drawing for the main form, giving the borderless
             // look.
             appPalette.FormStyles.FormMain.StateCommon.Border.Draw = InheritBool.False;
 
-            selectedCellStyle.BackColor = Color.LightGray;
-            selectedCellStyle.ForeColor = Color.Black;
-            headerCellStyle.BackColor = Color.FromArgb(ConstantProvider.GetInt(23), ConstantProvider.GetInt(24), ConstantProvider.GetInt(25));
-            headerCellStyle.ForeColor = Color.DodgerBlue;
+            optimizedCellStyle.BackColor = Color.LightGray;
+            optimizedCellStyle.ForeColor = Color.Black;
+            processingCellStyle.BackColor = Color.FromArgb(ConstantProvider.GetInt(23), ConstantProvider.GetInt(24), ConstantProvider.GetInt(25));
+            processingCellStyle.ForeColor = Color.DodgerBlue;
             doneCellStyle.BackColor = Color.FromArgb(ConstantProvider.GetInt(12), ConstantProvider.GetInt(12), ConstantProvider.GetInt(26));
             doneCellStyle.ForeColor = Color.FromArgb(ConstantProvider.GetInt(27), ConstantProvider.GetInt(27), ConstantProvider.GetInt(28));
-            alternateCellStyle.BackColor = Color.DarkRed;
-            alternateCellStyle.ForeColor = Color.WhiteSmoke;
+            errorCellStyle.BackColor = Color.DarkRed;
+            errorCellStyle.ForeColor = Color.WhiteSmoke;
 
             // These controls start hidden, and nothing in the constructor shows them.
-            refreshButton.Visible = false;
+            optimizeButton.Visible = false;
             clearButton.Visible = false;
             toolbarPanel.Visible = false;
             countLabel.Visible = false;
             closeButton.Visible = false;
             pieGraph.Size = new Size(ConstantProvider.GetInt(30), ConstantProvider.GetInt(30));
             pieGraph.Location = new Point(ConstantProvider.GetInt(32), 0);
-            refreshButton.Location = new Point(ConstantProvider.GetInt(10), ConstantProvider.GetInt(33));
+            optimizeButton.Location = new Point(ConstantProvider.GetInt(10), ConstantProvider.GetInt(33));
             previewPanel.Visible = false;
             slideMenu.SetMainPanel(mainPanel);
             slideMenu.Dock = DockStyle.Fill;
@@ -425,11 +425,11 @@ namespace Antelope
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnFormShown(object sender, EventArgs e)
+        private void OnMainFormLoad(object sender, EventArgs e)
         {
             // Both buttons are disabled each time the form is shown; clearing the list disables
             // them again.
-            refreshButton.EnabledButton = false;
+            optimizeButton.EnabledButton = false;
             clearButton.EnabledButton = false;
             // Config.Instance is assigned here. It must be set before the bounds, opacity and
             // thumbnail settings below read from it.
@@ -481,7 +481,7 @@ namespace Antelope
         {
             // If the first load throws, the exception is dropped and the overload that takes an
             // explicit path is tried. An exception from that second call propagates out of
-            // OnFormShown.
+            // OnMainFormLoad.
             try
             {
                 Config.Instance = (Config)VXNConfigManagerLegacy.LoadBIN(typeof(Config));
@@ -497,7 +497,7 @@ namespace Antelope
         /// <summary>
         /// List Update
         /// </summary>
-        private void OnSlideMenuHide(object sender, EventArgs e)
+        private void OnOptimizeButtonClick(object sender, EventArgs e)
         {
             // An empty grid has nothing to process or cancel.
             if (dataGrid.Rows.Count == 0)
@@ -506,12 +506,12 @@ namespace Antelope
             }
             // While the button shows its secondary image, pressing it cancels. It raises the flag,
             // aborts the processor if there is one, and starts nothing new.
-            if (refreshButton.ToggleSecondaryImage)
+            if (optimizeButton.ToggleSecondaryImage)
             {
                 cancelRequested = true;
-                if (thumbnailProcessor != null)
+                if (processor != null)
                 {
-                    thumbnailProcessor.Abort();
+                    processor.Abort();
                 }
                 return;
             }
@@ -539,7 +539,7 @@ namespace Antelope
             // ignored.
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                LoadThumbnails((string[])e.Data.GetData(DataFormats.FileDrop));
+                LoadFiles((string[])e.Data.GetData(DataFormats.FileDrop));
             }
         }
         #endregion
@@ -584,14 +584,14 @@ namespace Antelope
         {
             itemsTable.Rows.Clear();
             selectedItems.Clear();
-            // Sets the same cancel flag as the cancel path in OnSlideMenuHide, but does not call
+            // Sets the same cancel flag as the cancel path in OnOptimizeButtonClick, but does not call
             // Abort on the processor.
             cancelRequested = true;
-            refreshButton.EnabledButton = false;
+            optimizeButton.EnabledButton = false;
             clearButton.EnabledButton = false;
-            chartPanel.Visible = true;
+            emptyListPanel.Visible = true;
             pieGraph.Reset();
-            ShowError(noResultsText);
+            ShowHeaderText(noResultsText);
             ShowStatus(Properties.Message.MessageText20());
         }
         #endregion
@@ -619,11 +619,11 @@ namespace Antelope
         /// <summary>
         /// FileDrop
         /// </summary>
-        private void OnViewFileDropped(object sender, DragEventArgs e)
+        private void OnEmptyListFileDropped(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                LoadThumbnails((string[])e.Data.GetData(DataFormats.FileDrop));
+                LoadFiles((string[])e.Data.GetData(DataFormats.FileDrop));
             }
         }
         #endregion
@@ -631,9 +631,9 @@ namespace Antelope
         /// <summary>
         /// FileDrop entering
         /// </summary>
-        private void OnViewDragEnter(object sender, DragEventArgs e)
+        private void OnEmptyListDragEnter(object sender, DragEventArgs e)
         {
-            // Same fixed effect as OnDragEnterEffect. OnViewFileDropped checks for a file list.
+            // Same fixed effect as OnDragEnterEffect. OnEmptyListFileDropped checks for a file list.
             e.Effect = (DragDropEffects)ConstantProvider.GetInt(39);
         }
         #endregion
@@ -664,7 +664,7 @@ namespace Antelope
         /// </summary>
         private void OnMainFormShown(object sender, EventArgs e)
         {
-            refreshButton.Visible = true;
+            optimizeButton.Visible = true;
             clearButton.Visible = true;
             toolbarPanel.Visible = true;
             countLabel.Visible = true;
@@ -742,7 +742,7 @@ namespace Antelope
         {
             if (dataGrid.Rows.Count == 0 && openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                LoadThumbnails(openFileDialog.FileNames);
+                LoadFiles(openFileDialog.FileNames);
             }
         }
         #endregion
@@ -761,8 +761,8 @@ namespace Antelope
             }
             ImagePreview preview = new ImagePreview();
             preview.Owner = this;
-            preview.FilePath = (string)dataGrid[columnMargin, e.RowIndex].Value;
-            FormControls controls = new FormControls();
+            preview.FilePath = (string)dataGrid[filePathColumnIndex, e.RowIndex].Value;
+            AnimationCallbacks controls = new AnimationCallbacks();
             controls.Form = this;
             controls.OnComplete = new Action(preview.LoadPreviewOnUi);
             AnimationRequest request = new AnimationRequest();
@@ -779,9 +779,9 @@ namespace Antelope
         /// <summary>
         /// Closes the preview: it slides out to the left on a worker thread and is hidden.
         /// </summary>
-        private void OnSortButtonClick(object sender, EventArgs e)
+        private void OnClosePreviewButtonClick(object sender, EventArgs e)
         {
-            FormControls controls = new FormControls();
+            AnimationCallbacks controls = new AnimationCallbacks();
             controls.Form = this;
             EasingAnimationRunner runner = new EasingAnimationRunner();
             runner.Callbacks = controls;
