@@ -85,7 +85,7 @@ namespace Antelope {
                             // to 150000 shows "25.0" followed by the suffix resource. The division
                             // is in float, so a zero-length source does not throw here.
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[resultColumnIndex, context.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
+                                dataGrid[resultColumnIndex, context.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.PercentSuffix}";
                                 dataGrid[resultColumnIndex, context.RowIndex].Style = optimizedCellStyle;
                             });
                             File.Copy(tempfile, args.Destination, true);
@@ -242,7 +242,7 @@ namespace Antelope {
                         case ProcessStatus.AfterFileUpdated:
                             state.LowAmount = result.AfterFileSize;
                             VXNAsync.Invoker(this, () => {
-                                dataGrid[resultColumnIndex, job.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.zmodan798d8d}";
+                                dataGrid[resultColumnIndex, job.RowIndex].Value = $"{((1.0f - (float)state.LowAmount / (float)state.HighAmount) * 100.0f).ToString("F1")}{Resources.PercentSuffix}";
                                 dataGrid[resultColumnIndex, job.RowIndex].Style = optimizedCellStyle;
                             });
                             File.Copy(tempfile, args.Destination, true);

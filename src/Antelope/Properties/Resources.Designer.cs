@@ -160,9 +160,9 @@ namespace Antelope.Properties {
         /// <summary>
         ///   The suffix written after a saving percentage.
         /// </summary>
-        internal static string zmodan798d8d {
+        internal static string PercentSuffix {
             get {
-                return GetResourceManager().GetString("zmodan798d8d", resourceCulture);
+                return GetResourceManager().GetString("PercentSuffix", resourceCulture);
             }
         }
         
