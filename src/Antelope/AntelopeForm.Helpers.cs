@@ -57,13 +57,12 @@ namespace Antelope
 			{
 				PieResultUpdater result = new PieResultUpdater();
 				result.Owner = this;
-				foreach (DataGridViewRow row in ((DataGridView)this.Form.dataGrid).Rows)
+				foreach (DataGridViewRow row in this.Form.dataGrid.Rows)
 				{
 					object value = row.Cells[this.Form.optimizedSizeColumnIndex].Value;
-					DBNull dBNull = value as DBNull;
 					// Rows whose compressed-size cell still holds DBNull are left out of both
 					// totals, so rows not yet processed do not count.
-					if (dBNull == null)
+					if (!(value is DBNull))
 					{
 						// Both cells must hold boxed longs here; any other type throws on the
 						// cast. The Write* methods below store longs for this reason.
@@ -130,22 +129,18 @@ namespace Antelope
 					this.Owner.Form.pieGraph.PieForeColor = this.Owner.Form.highlightColor;
 					this.Owner.Form.pieGraph.AlertColor = this.Owner.Form.highlightColor;
 					this.Owner.Form.pieGraph.AnimatePie((int)this.Owner.OptimizedAmount, null);
-					VXNAsync.Invoker((Control)this.Owner.Form, new Action(this.ShowSummary));
+					VXNAsync.Invoker(this.Owner.Form, new Action(this.ShowSummary));
 				}
 
 				public void ShowSummary()
 				{
-					AntelopeForm antelopeForm = this.Owner.Form;
 					// Balance has already been scaled, and Label carries the matching prefix.
-					string[] obj = new string[5]
-					{
+					this.Owner.Form.ShowStatus(string.Concat(
 						this.Owner.Form.summaryText,
 						ResourceLoader.GetCachedValue(25951),
 						this.Balance.ToString(ResourceLoader.GetCachedValue(25945)),
 						ResourceLoader.GetCachedValue(25951),
-						this.Label
-					};
-					antelopeForm.ShowStatus(string.Concat(obj));
+						this.Label));
 					this.Owner.Form.ShowHeaderText(this.Owner.Form.subtitleText + ResourceLoader.GetCachedValue(25951) + this.Ratio.ToString(ResourceLoader.GetCachedValue(25930)) + ResourceLoader.GetCachedValue(31567));
 				}
 			}
@@ -161,13 +156,13 @@ namespace Antelope
 
 			public void ApplyProcessedStyle()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.Item.item.RowIndex].Value = Message.MessageText24();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.Item.item.RowIndex].Style = this.Form.processingCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.Item.item.RowIndex].Value = Message.MessageText24();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.Item.item.RowIndex].Style = this.Form.processingCellStyle;
 				// Restores the scroll position captured earlier. Zero or negative leaves the grid
 				// where it is.
 				if (this.FirstVisibleIndex > 0)
 				{
-					((DataGridView)this.Form.dataGrid).FirstDisplayedScrollingRowIndex = this.FirstVisibleIndex;
+					this.Form.dataGrid.FirstDisplayedScrollingRowIndex = this.FirstVisibleIndex;
 				}
 			}
 		}
@@ -180,35 +175,35 @@ namespace Antelope
 
 			public void WriteCancelledCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteErrorCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
 			public void WriteFirstStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
 			}
 
 			public void WriteSecondStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
 			}
 
 			public void WriteOptimizingCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
 			}
 
 			public void WriteWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 		}
 
@@ -227,9 +222,9 @@ namespace Antelope
 			/// </summary>
 			public void WriteSizeCells()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
 			}
 		}
 
@@ -241,47 +236,47 @@ namespace Antelope
 
 			public void WriteCancelledCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteErrorCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
 			public void WriteFirstStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText22();
 			}
 
 			public void WriteSecondStepCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19() + Message.MessageText23();
 			}
 
 			public void WriteOptimizingCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
 			}
 
 			public void WriteSkippedCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText16();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText16();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
 			public void WriteDuplicateWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 		}
 
@@ -299,8 +294,8 @@ namespace Antelope
 			/// </summary>
 			public void WritePercentCell()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.resultColumnIndex, this.Owner.RowIndex].Value = ((ConstantProvider.vy(0) - (float)this.LowAmount / (float)this.HighAmount) * ConstantProvider.vy(1)).ToString(ResourceLoader.GetCachedValue(31524)) + ResourceLoader.GetCachedValue(31535);
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.resultColumnIndex, this.Owner.RowIndex].Style = this.Owner.Form.optimizedCellStyle;
+				this.Owner.Form.dataGrid[this.Owner.Form.resultColumnIndex, this.Owner.RowIndex].Value = ((ConstantProvider.vy(0) - (float)this.LowAmount / (float)this.HighAmount) * ConstantProvider.vy(1)).ToString(ResourceLoader.GetCachedValue(31524)) + ResourceLoader.GetCachedValue(31535);
+				this.Owner.Form.dataGrid[this.Owner.Form.resultColumnIndex, this.Owner.RowIndex].Style = this.Owner.Form.optimizedCellStyle;
 			}
 
 			/// <summary>
@@ -309,9 +304,9 @@ namespace Antelope
 			/// </summary>
 			public void WriteSizeCells()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
 			}
 		}
 
@@ -323,25 +318,25 @@ namespace Antelope
 
 			public void WriteCancelledCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText18();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.doneCellStyle;
 			}
 
 			public void WriteErrorCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText21();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 
 			public void WriteOptimizingCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText19();
 			}
 
 			public void WriteWarningCell()
 			{
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
-				((DataGridView)this.Form.dataGrid)[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Value = Message.MessageText17();
+				this.Form.dataGrid[this.Form.resultColumnIndex, this.RowIndex].Style = this.Form.errorCellStyle;
 			}
 		}
 
@@ -359,9 +354,9 @@ namespace Antelope
 			/// </summary>
 			public void WriteSizeCells()
 			{
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
-				((DataGridView)this.Owner.Form.dataGrid)[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.originalSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.optimizedSizeColumnIndex, this.Owner.RowIndex].Value = this.LowAmount;
+				this.Owner.Form.dataGrid[this.Owner.Form.savedSizeColumnIndex, this.Owner.RowIndex].Value = this.HighAmount - this.LowAmount;
 			}
 		}
 
@@ -385,7 +380,7 @@ namespace Antelope
 
 			public void ApplyHeaderText()
 			{
-				((Control)this.Form.countLabel).Text = this.Text;
+				this.Form.countLabel.Text = this.Text;
 			}
 		}
 
@@ -403,25 +398,25 @@ namespace Antelope
 				/// </summary>
 				public void PopulateAndSortGrid()
 				{
-					((Control)this.Loader.Form.dataGrid).SuspendLayout();
+					this.Loader.Form.dataGrid.SuspendLayout();
 					foreach (object[] current in this.Rows)
 					{
 						// Each array must follow itemsTable's column order.
 						this.Loader.Form.itemsTable.Rows.Add(current);
 					}
-					((DataGridView)this.Loader.Form.dataGrid).Sort(((DataGridView)this.Loader.Form.dataGrid).Columns[this.Loader.Form.fileNameColumnIndex], ListSortDirection.Ascending);
-					((Control)this.Loader.Form.dataGrid).ResumeLayout();
+					this.Loader.Form.dataGrid.Sort(this.Loader.Form.dataGrid.Columns[this.Loader.Form.fileNameColumnIndex], ListSortDirection.Ascending);
+					this.Loader.Form.dataGrid.ResumeLayout();
 					// The buttons are enabled only when rows exist. Otherwise the chart panel is
 					// shown with the empty-list text.
-					if (((DataGridView)this.Loader.Form.dataGrid).Rows.Count > 0)
+					if (this.Loader.Form.dataGrid.Rows.Count > 0)
 					{
 						this.Loader.Form.optimizeButton.EnabledButton = true;
 						this.Loader.Form.clearButton.EnabledButton = true;
-						this.Loader.Form.ShowHeaderText(string.Concat(((DataGridView)this.Loader.Form.dataGrid).RowCount, ResourceLoader.GetCachedValue(25951), Message.MessageText14()));
+						this.Loader.Form.ShowHeaderText(string.Concat(this.Loader.Form.dataGrid.RowCount, ResourceLoader.GetCachedValue(25951), Message.MessageText14()));
 					}
 					else
 					{
-						((Control)this.Loader.Form.emptyListPanel).Visible = true;
+						this.Loader.Form.emptyListPanel.Visible = true;
 						this.Loader.Form.ShowHeaderText(this.Loader.Form.emptyListText);
 					}
 					this.Loader.Form.pieGraph.LoadingAnimationAbort();
@@ -440,16 +435,15 @@ namespace Antelope
 			{
 				GridPopulator populator = new GridPopulator();
 				populator.Loader = this;
-				VXNAsync.Invoker((Control)this.Form, new Action(this.StartLoading));
+				VXNAsync.Invoker(this.Form, new Action(this.StartLoading));
 				populator.Rows = new List<object[]>();
-				string[] paths = this.Paths;
-				for (int i = 0; i < paths.Length; i++)
+				for (int i = 0; i < this.Paths.Length; i++)
 				{
 					// CollectRows appends to the shared list through ref. The grid itself is only
 					// touched later, in one invoked call.
-					this.Form.CollectRows(paths[i], ref populator.Rows);
+					this.Form.CollectRows(this.Paths[i], ref populator.Rows);
 				}
-				VXNAsync.Invoker((Control)this.Form, new Action(populator.PopulateAndSortGrid));
+				VXNAsync.Invoker(this.Form, new Action(populator.PopulateAndSortGrid));
 			}
 
 			private void StartLoading()
@@ -480,7 +474,7 @@ namespace Antelope
 
 				public void MovePanel()
 				{
-					((Control)this.Callbacks.Form.previewPanel).Location = new Point(-this.Offset, 0);
+					this.Callbacks.Form.previewPanel.Location = new Point(-this.Offset, 0);
 				}
 			}
 
@@ -508,13 +502,13 @@ namespace Antelope
 						// it runs.
 						move = new Action(mover.MovePanel);
 					}
-					VXNAsync.Invoker((Control)this.Callbacks.Form, move);
+					VXNAsync.Invoker(this.Callbacks.Form, move);
 					// Each step sleeps the calling thread, so running this on the UI thread would
 					// block it for the whole slide.
 					Thread.Sleep(1);
 					mover.Offset = VXNEasingController.EasingOutController(mover.Offset, this.Target, 4);
 				}
-				VXNAsync.Invoker((Control)this.Callbacks.Form, new Action(this.HidePanel));
+				VXNAsync.Invoker(this.Callbacks.Form, new Action(this.HidePanel));
 				// OnComplete runs on the calling thread after the hide has been handed to
 				// VXNAsync.Invoker.
 				if (this.Callbacks.OnComplete != null)
@@ -525,7 +519,7 @@ namespace Antelope
 
 			private void HidePanel()
 			{
-				((Control)this.Callbacks.Form.previewPanel).Visible = false;
+				this.Callbacks.Form.previewPanel.Visible = false;
 			}
 		}
 

@@ -35,15 +35,15 @@ namespace Antelope
             /// </summary>
             internal void Animate()
             {
-                int num = this.StartX + ConstantProvider.si(0);
+                int end = this.StartX + ConstantProvider.si(0);
                 SlideFrame frame = new SlideFrame();
                 frame.Owner = this;
                 frame.Callbacks = this.Callbacks;
                 frame.Progress = ConstantProvider.si(1);
                 Action step = null;
-                // The loop exits only once the eased value reaches num, so an easing step that
-                // approaches num without reaching it would keep it running.
-                while (frame.Progress < num)
+                // The loop exits only once the eased value reaches end, so an easing step that
+                // approaches end without reaching it would keep it running.
+                while (frame.Progress < end)
                 {
                     AntelopeForm form = this.Callbacks.Form;
                     if (step == null)
@@ -54,7 +54,7 @@ namespace Antelope
                     }
                     VXNAsync.Invoker(form, step);
                     Thread.Sleep(ConstantProvider.si(0));
-                    frame.Progress = VXNEasingController.EasingOutController(frame.Progress, num, ConstantProvider.si(6));
+                    frame.Progress = VXNEasingController.EasingOutController(frame.Progress, end, ConstantProvider.si(6));
                 }
                 // Anchoring is restored only after the last frame has been queued.
                 VXNAsync.Invoker(this.Callbacks.Form, new Action(this.ResetAnchor));
@@ -102,7 +102,7 @@ namespace Antelope
             {
                 this.Owner.imageViewer.Image = null;
                 this.Owner.imageViewer.ImageLocation = this.FilePath;
-                Size imageSize = VXNFramework.Graphic.VXNImageLoader.GetImageSizeReadFromFile(this.FilePath);
+                Size imageSize = VXNImageLoader.GetImageSizeReadFromFile(this.FilePath);
                 // Width fills the first format slot and height the second.
                 this.Owner.statusCountLabel.Text = string.Format(ResourceLoader.GetCachedValue(25956), imageSize.Width, imageSize.Height);
                 this.Owner.hintLabel.Text = Path.GetFileName(this.FilePath);

@@ -92,8 +92,7 @@ namespace Antelope
         {
             // Japanese-language installs point the footer link at a different page than all other
             // languages.
-            int japanese = (VXNFramework.Utilities.VXNGlobalizationUtil.getLangCd() == VXNFramework.Utilities.VXNGlobalizationUtil.LANG_JP) ? 1 : 0;
-            if (japanese == 1)
+            if (VXNFramework.Utilities.VXNGlobalizationUtil.getLangCd() == VXNFramework.Utilities.VXNGlobalizationUtil.LANG_JP)
             {
                 voxNPanelFooter.VoralentUri = "http://www.vendor.example/affiliate/affiliate.html";
             }
