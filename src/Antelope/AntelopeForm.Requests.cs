@@ -45,14 +45,13 @@ namespace Antelope
                 // approaches end without reaching it would keep it running.
                 while (frame.Progress < end)
                 {
-                    AntelopeForm form = this.Callbacks.Form;
                     if (step == null)
                     {
                         // Built once and reused, because every frame reads the same SlideFrame's
                         // current Progress.
                         step = new Action(frame.UpdateLocation);
                     }
-                    VXNAsync.Invoker(form, step);
+                    VXNAsync.Invoker(this.Callbacks.Form, step);
                     Thread.Sleep(ConstantProvider.si(0));
                     frame.Progress = VXNEasingController.EasingOutController(frame.Progress, end, ConstantProvider.si(6));
                 }
