@@ -80,7 +80,7 @@ namespace Antelope
 				result.Balance = this.TotalAmount - this.OptimizedAmount;
 				// Balance is a double, so this is floating-point division, not integer division.
 				// Ratio is taken before Balance is rescaled below, so it always uses the unscaled
-				// difference. Example: Total 1000 and Paid 750 give Balance 250 and 0.25 times
+				// difference. Example: Total 1000 and Optimized 750 give Balance 250 and 0.25 times
 				// vz(0).
 				result.Ratio = result.Balance / this.TotalAmount * ConstantProvider.vz(0);
 				result.Label = Message.MessageText12();
@@ -406,7 +406,7 @@ namespace Antelope
 					}
 					this.Loader.Form.dataGrid.Sort(this.Loader.Form.dataGrid.Columns[this.Loader.Form.fileNameColumnIndex], ListSortDirection.Ascending);
 					this.Loader.Form.dataGrid.ResumeLayout();
-					// The buttons are enabled only when rows exist. Otherwise the chart panel is
+					// The buttons are enabled only when rows exist. Otherwise the empty-list panel is
 					// shown with the empty-list text.
 					if (this.Loader.Form.dataGrid.Rows.Count > 0)
 					{

@@ -275,7 +275,7 @@ namespace Antelope {
         }
 
         /// <summary>
-        /// Marshals the header text update onto the form through VXNAsync.Invoker.
+        /// Marshals the status strip's text update onto the form through VXNAsync.Invoker.
         /// </summary>
         private void ShowStatus(string text) {
             var setter = new StatusTextSetter();
@@ -285,7 +285,7 @@ namespace Antelope {
         }
 
         /// <summary>
-        /// Marshals the title text update onto the form through VXNAsync.Invoker.
+        /// Marshals the header's text update onto the form through VXNAsync.Invoker.
         /// </summary>
         private void ShowHeaderText(string text) {
             var context = new HeaderTextSetter();
